@@ -1,0 +1,539 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using System.Linq;
+
+namespace ObdeVik
+{
+    public partial class UCProfile : UIview
+    {
+        private List<string> lColumns = new List<string>();
+        private List<string> lCheckedColumns = new List<string>();
+        private List<Dictionary<string, string>> cachedRequest = null;
+
+        #region blub
+
+        public UCProfile(tables table) : base(table, false)
+        {
+            InitializeComponent();
+            ExtControl.DoubleBufferRecursive(this, true);
+
+            dgv = DGV;
+
+            Main.ui.Job = "Initialisiere UI...";
+
+            lColumns = Enum.GetNames(typeof(colProfile)).ToList();
+            if (tableType == tables.P01)//Load
+            {
+                // IndexOf returns -1 when KeyStatus is not an enum name, and the assignment then
+                // throws.
+                int index = lColumns.IndexOf(Main.parser.KeyStatus);
+                lColumns[index] = "Fehlercode";
+            }
+
+            // Both fields hold the same list object, so a change to one is seen through the other
+            // until lCheckedColumns is reassigned in RequestEnd.
+            lCheckedColumns = lColumns;
+
+            B_Resize_Click(null, null);
+
+            InitProfileDataTable();
+            InitCLB(true);
+
+            DGV.ContextMenuStrip = Main.ui.CMS;
+
+            Main.ui.Job = "";
+        }
+
+        
+        private void InitProfileDataTable()
+        {
+            dataTable = new DataTable();
+
+            dataTable.AddColumnsFromList(lColumns);
+            dataTable.SetAllColumnsReadOnly(true);
+            // Column 0 holds the row id. Typed as long so it sorts by number; as text, 10 would
+            // come before 9.
+            dataTable.Columns[0].DataType = typeof(long);
+            // Column 5 is the remark column and stays editable. DGV_CellEndEdit saves edits made
+            // to it.
+            dataTable.Columns[5].ReadOnly = false;
+
+            DGV.DataSource = null;
+            DGV.Rows.Clear();
+            DGV.Columns.Clear();
+            DGV.DataSource = dataTable;
+
+            DGV.Columns[0].Width = 40;
+            if (tableType == tables.P01)
+            {
+                DGV.Columns[2].Width = 170;
+                DGV.Columns[4].Width = 540;
+            }
+            else
+            {
+                DGV.Columns[2].Width = 150;
+                DGV.Columns[4].Width = 560;
+            }
+
+            DGV.Columns[1].Width = 130;
+            DGV.Columns[3].Width = 95;
+            DGV.Columns[5].Width = 175;
+            DGV.Columns[6].Width = 80;
+           
+            DGV.ColumnHeadersDefaultCellStyle.Font = new Font("Segoe UI Semibold", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+        }
+
+        private void InitCLB(bool doCheckDefaults)
+        {
+            CLB.FromList(lColumns);
+            CLB.SetAllItemsChecked(doCheckDefaults);
+        }
+        #endregion
+
+        #region parser.StartSequence()
+        public override void ReadRequestBegin()
+        {
+            // Each bound is passed only when its checkbox is checked. A null bound leaves that
+            // side open.
+            object from = Main.ui.CHB_From.Checked ? Main.ui.DTP_From : null;
+            object to = Main.ui.CHB_To.Checked ? Main.ui.DTP_To : null;
+            object table = tableType;
+
+            Main.ui.Job = $"Lese {Main.ui.L_Tab.Text} wird ausgeführt...";
+            Main.parser.StartProfileSequence(tableType, from, to, table);
+        }
+
+        public override void DeleteRequestBegin()
+        {
+
+            // The default button is No, so pressing Enter does not delete. Declining turns the UI
+            // back on, since no sequence will finish.
+            if (MessageBox.Show("Bitte bestätigen Sie den Löschvorgang.", "Bestätigen", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            {
+                Main.ui.Job = $"Monatsvorwerte löschen wird ausgeführt...";
+                Main.parser.StartSequence(Parser1107.Sequences.DELETEMONVALUES);
+            }
+            else { Main.ui.EnDisableUI(true); }
+        }
+
+        public override void ResetRequestBegin()
+        {
+            Main.ui.Job = $"Manuelle Rückstellung wird ausgeführt...";
+            Main.parser.StartSequence(Parser1107.Sequences.RESETMONVALUES);
+        }
+        #endregion
+
+        #region Parser -> (RequestEnd)-> dataTable
+        /// <param name="input">Telegramm</param>
+        /// <returns>Liste alle parsbaren Daten</returns>
+        public override List<Dictionary<string, string>> RequestEnd(string input = "")
+        {
+            Main.ui.Job = "Verarbeite Profil Daten...";
+
+            var dic = Main.parser.ParseData(input);
+
+            // An empty result ends here and hands the raw telegram to the retry check. Meter data
+            // is not saved.
+            if (dic.Count == 0)
+            {
+                Main.ui.Job = "Keine brauchbaren Daten in der Ausgabe";
+                Main.ui.DoRetryCheck(input);
+                return dic;
+            }
+
+            var verifyDepth = dic.Count;
+            bool columnsEqualedLoaded = false;
+            // Only the first parsed record is compared with the table width. A different count
+            // rebuilds the table, keeps the visible columns and reloads the stored rows. Then the
+            // checked list is not rebuilt below.
+            if (verifyDepth > 0 && dataTable.Columns.Count != dic[0].Count)
+            {
+                lCheckedColumns = DGV.GetListOfVisibleColumns();
+                InitProfileDataTable();
+
+                // Cleared so the reload that follows is not treated as the meter already loaded.
+                lastMeterId = null;
+                LoadFromDB(Main.dMeterDB.ContainsKey(Main.ui.CB_MeterId.Text));
+                columnsEqualedLoaded = true;
+            }
+
+            CheckAndUpdateSelectedMeter(Main.parser.dicIdentification);
+
+             // Identification is saved under the Password table, the same table that LoadFromDB
+             // reads the manufacturer from.
+             Main.ui.SaveMeterData(tables.Password, Main.parser.dicIdentification);
+
+             Main.ui.SetTitle(Main.parser.dicIdentification);
+
+            // Delete and reset return no profile rows. Identification is still saved above, but
+            // nothing reaches the grid or cachedRequest.
+            if (Main.parser.lastSequenceId == Parser1107.Sequences.DELETEMONVALUES || Main.parser.lastSequenceId == Parser1107.Sequences.RESETMONVALUES)
+            {
+                Main.ui.Job = "";
+                return dic;
+            }
+            if(!columnsEqualedLoaded)
+            {
+                InitCLB(true);
+                foreach (var item in dic)
+                {
+                    CLB.AppendFromDictionary(item);
+                }
+            }
+
+            //Present Profil values
+            var d = Main.ui.SaveMeterData(tableType, dic);
+            
+            cachedRequest = dic;
+            UpdateFFAusgabe(d);
+            dataTable.AddFromListDictionary(d);
+            // Newest first by timestamp. This sort raises DGV.Sorted, which runs MarkRequested
+            // over the rows just read, so cachedRequest must be set before it.
+            DGV.Sort(DGV.Columns[1], ListSortDirection.Descending);
+            DGV.RefreshScroll();
+
+            Main.ui.SetCounts(DGV);
+            return dic;
+        }
+
+        #endregion
+
+        public override Dictionary<long, string[]> LoadFromDB(bool meterExists)
+        {
+            if (meterExists)
+            {
+                string hersteller = Main.dMeterDB[Main.ui.CB_MeterId.Text].Get(tables.Password, colPass.Hersteller);
+
+                // For these two manufacturers the daily and monthly profiles are stored under
+                // swapped tables. The tab label decides which one is wanted, and tableType keeps
+                // the new value for later calls.
+                if (tableType == tables.P01 && Main.ui.L_Tab.Text.StartsWith("Tages"))
+                {
+                    if (hersteller == "RENVOVEL" || hersteller == "SAG")
+                        tableType = tables.P02;
+                }
+                else if (tableType == tables.P02 && Main.ui.L_Tab.Text.StartsWith("Monat"))
+                {
+                    if (hersteller == "RENVOVEL" || hersteller == "SAG")
+                        tableType = tables.P01;
+                }
+
+                // The query reads the whole table. The table name comes from the enum and not from
+                // user input.
+                customDBrequest = $"SELECT * FROM {(tables)tableType}";
+            }
+
+            // Rebuilt before the base load so rows from a previous meter or table are not kept.
+            InitProfileDataTable();
+
+            Dictionary<long, string[]> dic;
+            dic = base.LoadFromDB(meterExists);
+
+            if (dic != null)
+            {
+                UpdateFFAusgabe(dic);
+                dataTable.AddRowsFromDictionary(dic);
+                UpdateCLB();
+            }
+
+            Main.ui.SetCounts(DGV);
+            return dic;
+        }
+
+        public override void LoadFromFile()
+        {
+            base.LoadFromFile();
+            UpdateCLB();
+        }
+
+        public override void SaveToFile()
+        {
+            base.SaveToFile();
+        }
+
+        /// <summary>
+        /// Marks the rows read in the last request in bold, matching them by timestamp text. The
+        /// row with the largest timestamp gets a yellow background. For P03 the remark gets the
+        /// span in days between the oldest and newest matched row, for example 31 days when the
+        /// dates are a month apart.
+        /// </summary>
+        private void MarkRequested()
+        {
+            string time;
+            string col = Enum.GetName(typeof(colProfile), colProfile.Zeitstempel);
+            int tCol = 1;
+
+            int count = dataTable.Rows.Count;
+            int selIdx = 0;
+
+            long tVal = 0, vMin = 0, vMax = long.MaxValue;
+            DateTime v1 = DateTime.MinValue, v2 = DateTime.MaxValue;
+
+            try
+            {                
+                foreach (var item in cachedRequest)
+                {
+                    time = item.GetValue(col);
+
+                    // A timestamp that cannot be parsed gives 0, which never raises vMin.
+                    long.TryParse(time, out tVal);
+
+                    for (int i = 0; i < count; i++)
+                    {
+                        if (DGV[tCol, i].Value.ToString().Equals(time))
+                        {
+                            DGV[0, i].Style.Font = new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold);
+
+                            if (tVal < vMax)
+                            {
+                                v2 = DGV[2, i].Value.ToString().IsoDateStringToDateTime();
+                                vMax = tVal;
+                            }
+                            if (tVal > vMin)
+                            {
+                                v1 = DGV[2, i].Value.ToString().IsoDateStringToDateTime();
+                                vMin = tVal;
+                                selIdx = i;
+                            }
+                        }
+                    }
+                }
+            }
+            catch { }
+
+            foreach (DataGridViewColumn col2 in DGV.Columns)
+            {
+                // Throws when the grid has no rows, because selIdx is then 0.
+                DGV[col2.Index, selIdx].Style.BackColor = Color.Yellow;
+            }
+
+            //Zeitraum for KHE
+            if (tableType == tables.P03)
+            {
+                // Only an empty remark is filled, so a remark the user has saved is not
+                // overwritten on a later sort.
+                if ((v2 != DateTime.MaxValue) && ((DGV[5, selIdx].Value == null) || (DGV[5, selIdx].Value.ToString() == "")))
+                    DGV[5, selIdx].Value = "Zeitraum=" + v1.Subtract(v2).TotalDays + "Tag(e)";
+                else if (v2 == DateTime.MaxValue)
+                    DGV[5, selIdx].Value = "Zeitraum=0 Tage";
+            }
+        }
+
+        /// <summary>
+        /// P01 rows hold a full telegram while other profiles hold a single line, so each needs its
+        /// own parser.
+        /// </summary>
+        private Dictionary<string, string> GetDictionaryFromData(string data)
+        {
+            if(tableType == tables.P01)
+            {
+                return Main.parser.ParseData(data).FirstOrDefault();
+            }
+            else
+            {
+                return Main.parser.ProfileLineToDictionary(data);
+            }
+        }
+
+        /// <summary>
+        /// Blendet Columns ein oder aus
+        /// </summary>
+        /// <param name="name"></param>
+        /// <param name="visible"></param>
+        private void ShowHideDataTableColumn(string name, bool visible)
+        {
+            Main.ui.Job = "Ändere Spaltenkonfiguration...";
+            DGV.SuspendLayout();
+
+            // A column not yet in the table is filled from each row's raw data. The visible flag
+            // is not used on this path. The raw data is in the KeyData column, or in "Line" when
+            // that one is missing.
+            if (!dataTable.Columns.Contains(name))
+            {
+                dataTable.Columns.Add(name);
+                foreach (DataRow row in dataTable.Rows)
+                {
+                    string data = "";
+                    try
+                    {
+                        data = row.Field<string>(Main.parser.KeyData);
+                    }
+                    catch
+                    {
+                        try
+                        {
+                            data = row.Field<string>("Line");
+                        }
+                        catch { }
+                    }
+                    string value = GetDictionaryFromData(data).GetValue(name);
+                    row.SetField(name, value);
+                    //https://msdn.microsoft.com/en-us/library/bb300673.aspx
+                }
+            }
+            else
+            {
+                DGV.Columns[name].Visible = visible;
+            }
+
+            DGV.ResumeLayout();
+            Main.ui.Job = "";
+        }
+
+        /// <summary>
+        /// Data that carries a meter id takes over the combo box. Without one, the id is taken from
+        /// the combo box.
+        /// </summary>
+        private void CheckAndUpdateSelectedMeter(Dictionary<string, string> dic)
+        {
+            string idFromData = dic.GetValue(Main.parser.KeyMeterId);
+
+            if (Main.ui.CB_MeterId.Text != idFromData)
+            {
+                if (!string.IsNullOrEmpty(idFromData))
+                    Main.ui.CB_MeterId.Text = idFromData;
+                else
+                    dic.SetValue(Main.parser.KeyMeterId, Main.ui.CB_MeterId.Text);
+            }
+        }
+
+
+        /// <summary>
+        /// Fills column 3 from the raw telegram in column 4. This depends on the P01 column order.
+        /// </summary>
+        private void UpdateFFAusgabe(Dictionary<long, string[]> dic)
+        {
+            if(tableType == tables.P01)
+            {
+                foreach (long id in dic.Keys)
+                {
+                    string[] line = dic[id];
+                    // Changes the string array in place, so the caller's dictionary sees the new
+                    // value.
+                    line[3] = Main.parser.GetFFRegisterValueFromLine(line[4]);
+                }
+            }
+        }
+
+        private void UpdateFFAusgabe(List<Dictionary<string,string>> l)
+        {
+            if (tableType == tables.P01)
+            {
+               foreach(var item in l)
+                {
+                    item.SetValue("Fehlercode", Main.parser.GetFFRegisterValueFromLine(item.GetValue(Main.parser.KeyData)));
+                }
+            }
+        }
+
+        private void UpdateCLB()
+        {
+            //Hier richtige Spalten anzeigen
+            
+            InitCLB(false);
+
+            if (dataTable.Rows.Count > 0)
+            {
+                try
+                {
+                    if (tableType == tables.P01)
+                    {
+                        var row = dataTable.Rows[0];
+                        var dic = Main.parser.ParseData(row.Field<string>(4));
+                        CLB.AppendFromDictionary(dic.FirstOrDefault());
+                    }
+                    else
+                    {
+                        foreach (DataRow row in dataTable.Rows)
+                        {
+                            var dic = Main.parser.ProfileLineToDictionary(row.Field<string>(4));
+                            CLB.AppendFromDictionary(dic);
+                        }
+                    }
+                    
+                }
+                catch { }
+
+                // Hidden while every column is toggled, so the grid redraws only once.
+                DGV.Visible = false;
+                foreach (DataGridViewColumn item in DGV.Columns)
+                    item.Visible = false;
+
+
+                // IndexOf gives -1 for a name the list does not contain, and SetItemChecked then
+                // throws. Each name must match a list entry exactly.
+                foreach (string item in lCheckedColumns)
+                {
+                    int idx = CLB.Items.IndexOf(item);
+                    CLB.SetItemChecked(idx, true);
+                    ShowHideDataTableColumn(item, true);
+                }
+
+                DGV.Visible = true;
+            }
+        }
+        #region EventHandler
+
+        private void B_Resize_Click(object sender, EventArgs e)
+        {
+            ExtPanel.ResizeClapPanel(P_Spalten, B_Resize);
+        }
+
+        /// <summary>
+        /// ItemCheck fires before the check state changes, so the current state is inverted to get
+        /// the new visibility. It acts on the selected item, not on e.Index.
+        /// </summary>
+        private void CLB_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (CLB.SelectedIndex >= 0)
+            {
+                ShowHideDataTableColumn(CLB.SelectedItem.ToString(), !CLB.GetItemChecked(CLB.SelectedIndex));
+            }
+        }
+
+        private void CLB_MouseHover(object sender, EventArgs e)
+        {
+            if (!CLB.Focused)
+                CLB.Focus();
+        }
+
+        #endregion
+
+        private void DGV_MouseHover(object sender, EventArgs e)
+        {
+            if (!DGV.Focused)
+                DGV.Focus();
+        }
+
+        private void DGV_SelectionChanged(object sender, EventArgs e)
+        {
+            Main.ui.SetCounts(DGV);
+        }
+
+        private void DGV_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == 5 && System.Windows.Forms.DialogResult.Yes == MessageBox.Show("Bemerkung speichern?", "Bitte Bestätigen", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+            {
+                Main.ui.Job = "Speichere Bemerkung...";
+                var cellVal = DGV[e.ColumnIndex, e.RowIndex].Value.ToString();
+                long lID = 0;
+                // An id that cannot be parsed becomes 0, and the update then targets id=0.
+                long.TryParse(DGV.GetVal(0, e.RowIndex), out lID);
+                
+                Main.ui.UpdateMeter(tableType, e.ColumnIndex, cellVal, $"id={lID.ToString()}", false);
+                Main.ui.Job = "";
+            }
+        }
+
+        private void DGV_Sorted(object sender, EventArgs e)
+        {
+            if (cachedRequest != null)
+                MarkRequested();
+        }
+    }
+}
