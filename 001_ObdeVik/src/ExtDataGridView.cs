@@ -951,17 +951,7 @@ namespace ObdeVik
                 // text goes to the string ShowDialog, and with allowSet its result is written
                 // back.
                 if (obj.ToString().StartsWith("<?xml")) {
-                    using (Form frm = new Form()) {
-                        frm.Text = dgv.Columns[e.ColumnIndex].HeaderText;
-                        using (WebBrowser wb = new WebBrowser()) {
-                            wb.Dock = DockStyle.Fill;
-                            frm.Controls.Add(wb);
-                            wb.DocumentText = obj.ToString();
-                            frm.StartPosition = FormStartPosition.CenterScreen;
-                            frm.Size = new Size(640, 700);
-                            frm.ShowDialog();
-                        }
-                    }
+                    XmlIO.ShowXml(dgv.Columns[e.ColumnIndex].HeaderText, obj.ToString(), true);
                 } else {
                     if (allowSet) dgv[e.ColumnIndex, e.RowIndex].Value = obj.ToString().ShowDialog(dgv.Columns[e.ColumnIndex].HeaderText, false, false);
                     else obj.ToString().ShowDialog(dgv.Columns[e.ColumnIndex].HeaderText, false, false);

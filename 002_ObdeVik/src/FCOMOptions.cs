@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using LibExtensions;
 
 namespace ObdeVik
 {
@@ -384,7 +383,7 @@ namespace ObdeVik
             "9600",
             "19200",
             "38400",
-            "56700",
+            "57600",
             "115200"});
       this.CB_MaxBaud.Location = new System.Drawing.Point(174, 59);
       this.CB_MaxBaud.Name = "CB_MaxBaud";
@@ -418,7 +417,7 @@ namespace ObdeVik
             "9600",
             "19200",
             "38400",
-            "56700",
+            "57600",
             "115200"});
       this.CB_Baudrate.Location = new System.Drawing.Point(174, 31);
       this.CB_Baudrate.Name = "CB_Baudrate";

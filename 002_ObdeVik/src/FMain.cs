@@ -56,7 +56,7 @@ namespace ObdeVik
             CountTotal = "0";
             CountSelected = "0";
 
-            DoubleBufferRecursive(this, true);
+            this.DoubleBufferRecursive(true);
             // Tab captions are copied from the menu texts so both always show the same name.
             TP_DATENARCHIV.Text = MenuMonatswerte.Text;
             TP_HISTORY.Text = MenuHistoricData.Text;
@@ -166,7 +166,7 @@ namespace ObdeVik
             ucTarif.Dock = DockStyle.Fill;
             TP_TARIF.Controls.Add(ucTarif);
 
-            UCManualCommands ucMan = new UCManualCommands();
+            UCManual ucMan = new UCManual();
             ucMan.Dock = DockStyle.Fill;
             TP_MANUAL.Controls.Add(ucMan);
         }
@@ -379,7 +379,7 @@ namespace ObdeVik
                         // Only the count column of the first matching row is overwritten. That
                         // row's other columns stay as stored, and the entry is not returned as
                         // new.
-                        Main.dMeterDB[CB_MeterId.Text].UpdateColumnValue((int)tableType, (int)colProfile.anzahl, anzahlS, "id=" + searchID);
+                        Main.dMeterDB[CB_MeterId.Text].UpdateColumnValue((int)tableType, (int)colProfile.Anzahl, anzahlS, "id=" + searchID);
                         countOld++;
                     }
                 }

@@ -297,6 +297,12 @@ namespace ObdeVik
             this.Location = new Point(0, 0);
         }
 
+        public void ToggleVisibility()
+        {
+            if (Visible) { Hide(); }
+            else { Show(); BringToFront(); }
+        }
+
         private void FSerial_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing only hides the form so the parser keeps a live serialView reference.

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace ObdeVik
 {
-    public class UCManual : UserControl
+    public class UCManual : UIview
     {
         /// <summary>
         /// Keys fill CB_Command; values are readable strings that Transmission turns into bytes,
@@ -35,7 +35,7 @@ namespace ObdeVik
         private Panel P_Body;
         private Panel panel1;
 
-        public UCManual()
+        public UCManual() : base(false)
         {
             InitializeComponent();
             ExtControl.DoubleBufferRecursive(this, true);
@@ -46,6 +46,16 @@ namespace ObdeVik
             // CB_Command_SelectedIndexChanged.
             CB_Command.Items.Add("");
             ExtComboBox.AddItemsFromList(CB_Command, dicCommand.Keys.ToList());
+        }
+
+        /// <summary>
+        /// Manual commands answer in the serial window; the panels of the other views are hidden.
+        /// </summary>
+        public override void CustomMenuVisibility()
+        {
+            Main.ui.P_Read.Visible = false;
+            Main.ui.P_Load.Visible = false;
+            Main.ui.P_Save.Visible = false;
         }
 
         private void B_Send_Click(object sender, EventArgs e)
