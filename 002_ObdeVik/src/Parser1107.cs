@@ -496,7 +496,13 @@ namespace ObdeVik
             }
             if (record != null) { records.Add(record); }
 
-            foreach (string r in records) { l.Add(ProfileLineToDictionary(r)); }
+            foreach (string r in records)
+            {
+                DateTime dt;
+                string state;
+                var values = ParseRecord(r, out dt, out state);
+                l.Add(Record(dt, state, r, values));
+            }
             return l;
         }
 
@@ -514,15 +520,22 @@ namespace ObdeVik
         }
 
         /// <summary>
-        /// Ein Datensatz (Profil: Kopfzeile + Werte, Readout: Zeilen OBIS(Wert)) mit Zeitstempel, Datum, Status, Daten und einem Eintrag je Wert
+        /// Werte eines Datensatzes (Profil: Kopfzeile + Werte, Readout: Zeilen OBIS(Wert)) als OBIS -> Wert
         /// </summary>
         public Dictionary<string, string> ProfileLineToDictionary(string line)
         {
+            DateTime dt;
+            string state;
+            return ParseRecord(line, out dt, out state);
+        }
+
+        private Dictionary<string, string> ParseRecord(string line, out DateTime dt, out string state)
+        {
             var values = new Dictionary<string, string>();
+            dt = DateTime.Now;
+            state = "";
             if (string.IsNullOrEmpty(line)) { return values; }
             string[] lines = line.Split(new[] { "<CR><LF>" }, StringSplitOptions.RemoveEmptyEntries);
-            DateTime dt = DateTime.Now;
-            string state = "";
 
             if (rxHeader.IsMatch(lines[0]))
             {
@@ -543,13 +556,17 @@ namespace ObdeVik
                     Match m = rxRegister.Match(s);
                     if (m.Success) { values.SetValue(m.Groups[1].Value, m.Groups[2].Value); }
                 }
+                // Zeit der Auslesung aus Datum 0.9.2 (FyyMMdd) und Uhrzeit 0.9.1 (Fhhmmss)
                 string date = values.GetValue("0.9.2") ?? "", time = values.GetValue("0.9.1") ?? "";
                 if (date.Length == 7 && time.Length == 7) { dt = new Time1107(date + time.Substring(1), false).DTValue; }
                 state = values.GetValue("F.F") ?? "";
             }
-            return Record(dt, state, line, values);
+            return values;
         }
 
+        /// <summary>
+        /// Zeile für die Profiltabelle: Zeitstempel, Datum, Status, Daten und ein Eintrag je Wert
+        /// </summary>
         private Dictionary<string, string> Record(DateTime dt, string state, string data, Dictionary<string, string> values)
         {
             var d = new Dictionary<string, string>();

@@ -72,7 +72,7 @@ namespace ObdeVik
             this.TB_Day.ReadOnly = true;
             this.TB_Day.Size = new System.Drawing.Size(109, 20);
             this.TB_Day.TabIndex = 1;
-            this.TB_Day.Text = "Tagesprofil (aktiv/passiv)";
+            this.TB_Day.Text = "Tagesprofil";
             // 
             // CB
             // 

@@ -2,7 +2,8 @@
 // It replaces the meter at the far end of the serial line: it opens its end of a socat pseudo-terminal pair as a plain
 // file and answers the program's telegrams from its own state (meter number, passwords, registers, clock, energy
 // registers growing with time, profiles P.01-P.04/P.98 generated from that state, tariff program 0.2.2).
-// Baud rate and parity are ignored (it is a pty); received bytes are taken as 7-bit data.
+// Baud rate and parity are ignored (it is a pty); received bytes are taken as 7-bit data. Apart from the identification
+// it answers only in programming mode; W5 and E2 need an accepted password. Each telegram is logged to stdout.
 //
 //   mono MeterStub.exe /tmp/obdevik-meter [--id 12345678] [--flag XYZ] [--z 5] [--ident STUB-ZAEHLER]
 //                      [--password 00000000 --password 1234 ...] [--tariff BERHEX] [--quiet]
@@ -104,7 +105,7 @@ namespace MeterStub
             using (FileStream input = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
             using (output = new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
             {
-                Log("Zähler " + meterId + " bereit an " + path);
+                Console.WriteLine("Zähler " + meterId + " bereit an " + path);
                 byte[] chunk = new byte[4096];
                 while (true)
                 {
@@ -202,25 +203,15 @@ namespace MeterStub
             if (!quiet) Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff", Inv) + " " + s);
         }
 
+        static readonly Dictionary<byte, string> Names = new Dictionary<byte, string>
+        {
+            { SOH, "<SOH>" }, { STX, "<STX>" }, { ETX, "<ETX>" }, { EOT, "<EOT>" }, { ACK, "<ACK>" }, { NAK, "<NAK>" }, { 0x0D, "<CR>" }, { LF, "<LF>" }
+        };
+
         static string Readable(byte[] t)
         {
-            StringBuilder sb = new StringBuilder();
-            foreach (byte b in t)
-            {
-                switch (b)
-                {
-                    case SOH: sb.Append("<SOH>"); break;
-                    case STX: sb.Append("<STX>"); break;
-                    case ETX: sb.Append("<ETX>"); break;
-                    case EOT: sb.Append("<EOT>"); break;
-                    case ACK: sb.Append("<ACK>"); break;
-                    case NAK: sb.Append("<NAK>"); break;
-                    case 0x0D: sb.Append("<CR>"); break;
-                    case LF: sb.Append("<LF>"); break;
-                    default: sb.Append(b < 0x20 ? "<" + b.ToString("X2") + "h>" : ((char)b).ToString()); break;
-                }
-            }
-            return sb.ToString();
+            string name;
+            return string.Concat(t.Select(b => Names.TryGetValue(b, out name) ? name : b < 0x20 ? "<" + b.ToString("X2") + "h>" : ((char)b).ToString()));
         }
 
         // ---- Telegrams ----

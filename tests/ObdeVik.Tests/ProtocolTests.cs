@@ -54,7 +54,7 @@ public class ProtocolTests
         Assert.Equal("00000008", l[1][parser.KeyStatus]);
         Assert.Equal("001240.1", l[1]["1.8.1"]);
         Assert.Equal("04", parser.GetFFRegisterValueFromLine(l[1][parser.KeyData]));
-        Assert.Equal(l[1], parser.ProfileLineToDictionary(l[1][parser.KeyData]));
+        Assert.Equal(new[] { "1.8.1", "1.8.2", "F.F" }, parser.ProfileLineToDictionary(l[1][parser.KeyData]).Keys);
         Assert.Equal(l[1], parser.ParseData(l[1][parser.KeyData]).First());
         Assert.Equal("XYZ", parser.dicIdentification[parser.KeyHersteller]);
         Assert.Equal("STUB-ZAEHLER", parser.dicIdentification[parser.KeyType]);
@@ -126,11 +126,12 @@ public class ProtocolTests
         Process socat = Run("socat", $"pty,raw,echo=0,link={pc} pty,raw,echo=0,link={meter}");
         for (int i = 0; i < 50 && !(File.Exists(pc) && File.Exists(meter)); i++) { Thread.Sleep(100); }
         Process stand = Run("mono", $"\"{stub}\" {meter} --id {ID} --quiet");
-        FMain ui = new FMain();
-        string[] keep = { "COMPORT", "TIMEOUT-READ [ms]" };
-        string[] old = keep.Select(Main.config.Get).ToArray();
+        FMain ui = null;
+        string[] keep = { "COMPORT", "TIMEOUT-READ [ms]" }, old = null;
         try
         {
+            ui = new FMain();
+            old = keep.Select(Main.config.Get).ToArray();
             ui.Show();
             Main.config.Set("COMPORT", pc);
             Main.config.Set("TIMEOUT-READ [ms]", "50");
@@ -159,10 +160,19 @@ public class ProtocolTests
         }
         finally
         {
-            for (int i = 0; i < keep.Length; i++) { Main.config.Set(keep[i], old[i]); }
-            ui.retryPassword = null;
-            ui.DeleteMeter(ID, null, true);
-            ui.Dispose();
+            if (old != null)
+            {
+                // Close the port: an empty name cannot be opened
+                Main.config.Set("COMPORT", "");
+                Main.parser.InitComPort();
+                for (int i = 0; i < keep.Length; i++) { Main.config.Set(keep[i], old[i]); }
+            }
+            if (ui != null)
+            {
+                ui.retryPassword = null;
+                ui.DeleteMeter(ID, null, true);
+                ui.Dispose();
+            }
             stand.Kill();
             socat.Kill();
         }

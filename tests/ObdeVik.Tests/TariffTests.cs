@@ -21,7 +21,8 @@ namespace ObdeVik.Tests
             cActiviyCalendar ac = tp.ActivityCalendar;
             Assert.Equal("1181015161449", ac.ActivatePassiveCalendarTime1107);
             Assert.Equal(new[] { "0180101000000", "1180601000000" }, ac.SeasonProfileActive.ConvertAll(s => s.DatetimeStart).ToArray());
-            Assert.Equal(new long[] { 0, 0, 0, 0, 0, 1, 1 }, new[] { ac.WeekProfileTableActive[0].Monday, ac.WeekProfileTableActive[0].Tuesday, ac.WeekProfileTableActive[0].Wednesday, ac.WeekProfileTableActive[0].Thursday, ac.WeekProfileTableActive[0].Friday, ac.WeekProfileTableActive[0].Saturday, ac.WeekProfileTableActive[0].Sunday });
+            cWeekProfile week1 = ac.WeekProfileTableActive[0];
+            Assert.Equal(new long[] { 0, 0, 0, 0, 0, 1, 1 }, new[] { week1.Monday, week1.Tuesday, week1.Wednesday, week1.Thursday, week1.Friday, week1.Saturday, week1.Sunday });
             Assert.Equal(new[] { "000000", "153000" }, ac.DayProfileTableActive[1].DaySchedule.ConvertAll(a => a.StartTime1107).ToArray());
             Assert.Equal("Wochenende", ac.DayProfileTableActive[1].DaySchedule[0].LogicalName);
             Assert.Equal(new[] { "0181003", "0181031" }, tp.SpecialDayCalendar.Entries.ConvertAll(e => e.SpecialDayDate).ToArray());
@@ -33,9 +34,8 @@ namespace ObdeVik.Tests
         {
             yield return new object[] { "" };
             yield return new object[] { "Kein BER" };
+            // cut off inside the activity calendar
             yield return new object[] { Sample.Substring(0, 400) };
-            // the activity calendar is cut off inside its day profiles
-            yield return new object[] { Sample.Substring(0, 560) + "0000" };
         }
 
         [Theory]

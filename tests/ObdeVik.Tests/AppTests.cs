@@ -1,0 +1,78 @@
+using System.Windows.Forms;
+using Xunit;
+
+// The program keeps its state in the static class Main, so tests run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ObdeVik.Tests
+{
+    public class AppTests
+    {
+        private const string ID = "99000001";
+
+        private static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void MeterDatabase_IsListedAgainByNewMainWindow()
+        {
+            using (FMain first = new FMain())
+            {
+                first.DeleteMeter(ID, null, true);
+                Assert.True(first.CreateNewMeter(ID, first.CB_MeterId));
+                Assert.True(first.CB_MeterId.Items.Contains(ID));
+            }
+            using (FMain second = new FMain())
+            {
+                try
+                {
+                    Assert.True(Main.dMeterDB.ContainsKey(ID));
+                    Assert.True(second.CB_MeterId.Items.Contains(ID));
+                }
+                finally { second.DeleteMeter(ID, null, true); }
+            }
+        }
+
+        [Fact]
+        public void RoleChange_GovernsMenusAndPasswordSlots()
+        {
+            using (FMain ui = new FMain())
+            {
+                ui.DeleteMeter(ID, null, true);
+                ui.CreateNewMeter(ID, ui.CB_MeterId, true);
+                try
+                {
+                    ui.CB_MeterId.Text = ID;
+                    Main.rolle.currentUser = Benutzer.Techniker;
+                    Main.rolle.SetVisiblity();
+                    Assert.True(ui.MenuManuellesKommando.Available);
+
+                    // Techniker stores both passwords and the PIN, encoded, and reads them back.
+                    UCPasswort pass = new UCPasswort(tables.Password);
+                    Find<TextBox>(pass, "TB_Pass1").Text = "00000000";
+                    Find<TextBox>(pass, "TB_Pass2").Text = "";
+                    Find<TextBox>(pass, "TB_Pin").Text = "1234";
+                    pass.Speichern();
+                    Assert.NotEqual("00000000", Main.dMeterDB[ID].Get(tables.Password, colPass.Passwort1));
+                    pass.LoadFromDB(true);
+                    Assert.Equal("00000000", Find<TextBox>(pass, "TB_Pass1").Text);
+                    Assert.Equal("1234", Find<TextBox>(pass, "TB_Pin").Text);
+                    Assert.Equal("00000000", ui.GetPasswort(ID));
+                    Assert.Equal(colPass.PIN, ui.GetPasswortEnum(ID, "1234"));
+
+                    // Kunde gets the PIN only, in the view and for the meter.
+                    Main.rolle.currentUser = Benutzer.Kunde;
+                    Main.rolle.SetVisiblity();
+                    Assert.False(ui.MenuManuellesKommando.Available);
+                    pass.LoadFromDB(true);
+                    Assert.Equal("", Find<TextBox>(pass, "TB_Pass1").Text);
+                    Assert.Equal("1234", Find<TextBox>(pass, "TB_Pin").Text);
+                    Assert.Equal("1234", ui.GetPasswort(ID));
+                }
+                finally { ui.DeleteMeter(ID, null, true); }
+            }
+        }
+    }
+}
