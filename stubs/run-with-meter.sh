@@ -2,13 +2,15 @@
 # Stand-in for the meter behind the optical head: runs the program against the stand-in meter instead of a real one.
 # socat makes a pseudo-terminal pair (/dev/ttyUSB0 for the program, /tmp/obdevik-meter for the stand-in), MeterStub
 # answers on its end, and the program runs with libptyserial.so preloaded so that SerialPort opens the pty.
-# Builds nothing; first: dotnet build ObdeVik.csproj; dotnet build stubs/MeterStub/MeterStub.csproj;
-#   gcc -shared -fPIC -o stubs/serialline/libptyserial.so stubs/serialline/ptyserial.c -ldl
+# It builds the two small stand-in libraries (serial line, User32); first: dotnet build ObdeVik.csproj;
+#   dotnet build stubs/MeterStub/MeterStub.csproj
 # Usage: stubs/run-with-meter.sh [program arguments]   (COMPORT /dev/ttyUSB0 in the program's COM dialog)
 # Environment: XVFB     display command, default "xvfb-run -a"; XVFB= runs on the existing DISPLAY
 #              METER_ARGS options for the stand-in, e.g. "--id 4711 --password geheim"
 #              METER_LOG  the stand-in's telegram log, default /tmp/obdevik-meter.log
 cd "$(dirname "$0")/.." || exit 1
+gcc -shared -fPIC -o stubs/serialline/libptyserial.so stubs/serialline/ptyserial.c -ldl || exit 1
+gcc -shared -fPIC -o stubs/user32/libUser32.so stubs/user32/user32.c || exit 1
 PORT=/dev/ttyUSB0
 METER=/tmp/obdevik-meter
 XVFB=${XVFB-xvfb-run -a}
@@ -38,4 +40,4 @@ until grep -q bereit "$METER_LOG" 2>/dev/null; do
 done
 
 # shellcheck disable=SC2086
-MONO_IOMAP=all LD_PRELOAD=$PWD/stubs/serialline/libptyserial.so $XVFB mono bin/Debug/net48/ObdeVik.exe "$@"
+MONO_IOMAP=all LD_LIBRARY_PATH=$PWD/stubs/user32 LD_PRELOAD=$PWD/stubs/serialline/libptyserial.so $XVFB mono bin/Debug/net48/ObdeVik.exe "$@"

@@ -901,8 +901,10 @@ namespace ObdeVik
             if (dgv == null) return;
             // Fits size to all columns plus 3 and all rows plus 28. When capped by the parent, 18
             // pixels of width are added. noSpace takes 24 off the height.
-            int newWidth = dgv.Columns.GetColumnsWidth(DataGridViewElementStates.None) + 3;
-            int newHeight = dgv.Rows.GetRowsHeight(DataGridViewElementStates.None) + 28;
+            // Summed over all columns and rows: Mono's GetColumnsWidth/GetRowsHeight give 0 for
+            // DataGridViewElementStates.None.
+            int newWidth = dgv.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width) + 3;
+            int newHeight = dgv.Rows.Cast<DataGridViewRow>().Sum(r => r.Height) + 28;
             if (dgv.Parent != null) {
                 if (newHeight > dgv.Parent.Height - 18) {
                     newHeight = dgv.Parent.Height - 18;
