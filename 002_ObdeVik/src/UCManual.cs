@@ -196,7 +196,7 @@ namespace ObdeVik
             this.P_Body.Controls.Add(this.B_BCC);
             this.P_Body.Controls.Add(this.CB_Command);
             this.P_Body.Controls.Add(this.B_Send);
-            this.P_Body.Dock = DockStyle.Fill;
+            this.P_Body.Dock = DockStyle.Top;
             this.P_Body.Location = new Point(0, 0);
             this.P_Body.Name = "P_Body";
             this.P_Body.Padding = new Padding(0, 0, 0, 1);
