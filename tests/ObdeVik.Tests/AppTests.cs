@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -73,6 +75,64 @@ namespace ObdeVik.Tests
                 }
                 finally { ui.DeleteMeter(ID, null, true); }
             }
+        }
+
+        [Fact]
+        public void View_SavedToFile_LoadsBackSameRows()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "obdevik-view.csv");
+            File.Delete(file);
+            using (FMain ui = new FMain())
+            {
+                ui.DeleteMeter(ID, null, true);
+                ui.CreateNewMeter(ID, ui.CB_MeterId, true);
+                try
+                {
+                    ui.CB_MeterId.Text = ID;
+                    var rows = new List<Dictionary<string, string>>();
+                    for (int i = 1; i <= 3; i++)
+                    {
+                        rows.Add(new Dictionary<string, string> { { "Zeitstempel", "10" + i }, { "Datum", "2026-01-0" + i + "T00:00:00" }, { "Status", "0000000" + i }, { "Daten", "P.98(02601010000" + i + ")(0000000" + i + ")()(0)" } });
+                    }
+                    ui.SaveMeterData(tables.P98, rows);
+                    UIview log = (UIview)Find<TabPage>(ui, "TP_LOG").Controls[0];
+                    log.LoadFromDB(true);
+
+                    AnswerFileDialog(file);
+                    log.SaveToFile();
+                    Assert.True(File.Exists(file));
+
+                    // The file loads into another view with the same rows.
+                    UIview history = (UIview)Find<TabPage>(ui, "TP_HISTORY").Controls[0];
+                    AnswerFileDialog(file);
+                    history.LoadFromFile();
+                    DataGridView a = Find<DataGridView>(log, "DGV"), b = Find<DataGridView>(history, "DGV");
+                    Assert.Equal(3, b.RowCount);
+                    for (int r = 0; r < a.RowCount; r++) { Assert.Equal(a.RowToString(r), b.RowToString(r)); }
+                }
+                finally { ui.DeleteMeter(ID, null, true); }
+            }
+        }
+
+        /// <summary>
+        /// Types the path into the next file dialog and confirms it.
+        /// </summary>
+        private static void AnswerFileDialog(string path)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    // The file dialog's form starts with the focus in its file name box.
+                    if (f.AcceptButton == null || !(f.ActiveControl is ComboBox)) { continue; }
+                    t.Stop();
+                    f.ActiveControl.Text = path;
+                    ((Button)f.AcceptButton).PerformClick();
+                    return;
+                }
+            };
+            t.Start();
         }
     }
 }
