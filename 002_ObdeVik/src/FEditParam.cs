@@ -85,7 +85,7 @@ namespace ObdeVik
             return "";
         }
 
-        private static string GetParameterNameByObisID(string obis)
+        public static string GetParameterNameByObisID(string obis)
         {
             foreach (KeyValuePair<string, cParameter> kv in dicParameter)
             {

@@ -80,10 +80,9 @@ namespace ObdeVik
             DGV.Rows.Clear();
             if (!string.IsNullOrEmpty(data))
             {
-                Dictionary<string, string> names = FEditParam.GetAllParameterNames().ToDictionary(n => FEditParam.GetObisIDByParameterName(n), n => n);
                 foreach (var reg in Main.parser.ProfileLineToDictionary(data))
                 {
-                    DGV.Rows.Add(names.GetValue(reg.Key), reg.Key, reg.Value);
+                    DGV.Rows.Add(FEditParam.GetParameterNameByObisID(reg.Key), reg.Key, reg.Value);
                 }
             }
             Main.ui.SetCounts(DGV);
