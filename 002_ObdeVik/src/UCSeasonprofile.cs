@@ -30,11 +30,7 @@ namespace ObdeVik
         {
             List<string> lWochenprofile = parent.GetWochenprofilnamen(isPassive);
 
-            foreach (string s in lWochenprofile)
-            {
-                if (!CB.Items.Contains(s))
-                    CB.Items.Add(s);
-            }
+            CB.AddItemsFromList(lWochenprofile);
 
             // entferne Wochenprofile, welche gelöscht oder umbenannt wurden
             List<string> lToRemove = new List<string>();
@@ -51,8 +47,7 @@ namespace ObdeVik
 
         public void AddComboboxElement(string name)
         {
-            if (!CB.Items.Contains(name))
-                CB.Items.Add(name);
+            CB.AddItem(name);
         }
     }
 }

@@ -47,11 +47,7 @@ namespace ObdeVik
                     lPaare.Add(s);
             }
 
-            foreach (string s in lPaare)
-            {
-                if (!CB.Items.Contains(s))
-                    CB.Items.Add(s);
-            }
+            CB.AddItemsFromList(lPaare);
 
             // entferne Tagesprofile, welche gelöscht oder umbenannt wurden
             List<string> lToRemove = new List<string>();
@@ -68,8 +64,7 @@ namespace ObdeVik
 
         public void AddComboboxElement(string name)
         {
-            if (!CB.Items.Contains(name))
-                CB.Items.Add(name);
+            CB.AddItem(name);
         }
 
         /// <summary>
