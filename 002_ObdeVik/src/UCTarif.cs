@@ -114,13 +114,6 @@ namespace ObdeVik
             // result.
             writingTarifSequence = true;
             string dataHex = TarifProgramToHexSequence();
-            if (string.IsNullOrEmpty(dataHex))
-            {
-                writingTarifSequence = false;
-                Main.ui.Job = "";
-                Main.ui.EnDisableUI(true);
-                return;
-            }
             Main.parser.StartSequence(Parser1107.Sequences.WRITEBLOCKWISE, TARIF_OBIS, dataHex, null);
         }
 

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -109,6 +111,71 @@ namespace ObdeVik.Tests
                     DataGridView a = Find<DataGridView>(log, "DGV"), b = Find<DataGridView>(history, "DGV");
                     Assert.Equal(3, b.RowCount);
                     for (int r = 0; r < a.RowCount; r++) { Assert.Equal(a.RowToString(r), b.RowToString(r)); }
+                }
+                finally { ui.DeleteMeter(ID, null, true); }
+            }
+        }
+
+        /// <summary>
+        /// Tests > Daten an Profilansicht übergeben; its input dialog (ExtString.ShowDialog) is not clicked, the test sets
+        /// the text as the menu handler does after it.
+        /// </summary>
+        [Fact]
+        public void TestData_ShowsItsRecordsInTheCurrentProfileView()
+        {
+            using (FMain ui = new FMain())
+            {
+                ui.DeleteMeter(ID, null, true);
+                ui.CB_MeterId.Text = ID;
+                try
+                {
+                    TabPage tp = Find<TabPage>(ui, "TP_RLM");
+                    ((TabControl)tp.Parent).SelectedTab = tp;
+                    string data = "<SOH>R5<STX>P.01(;)<ETX>#<STX>P.01(1181015000000)(00000000)(1440)(2)(1.8.1)(kWh)(F.F)()<CR><LF>(001234.5)(00)<CR><LF>"
+                        + "P.01(1181016000000)(00000008)(1440)(2)(1.8.1)(kWh)(F.F)()<CR><LF>(001240.1)(04)<CR><LF><ETX>x";
+                    Main.parser.In = data;
+                    Main.parser.InRaw = Transmission.TranslateToByteString(data).AsString1252();
+                    ui.ResponseCallback();
+
+                    DataGridView dgv = Find<DataGridView>(tp, "DGV");
+                    Assert.Equal(2, dgv.RowCount);
+                    Assert.Equal(new[] { "00", "04" }, new[] { 0, 1 }.Select(r => dgv.GetVal(3, r)).OrderBy(s => s));
+                    Assert.Equal(2, Main.dMeterDB[ID].CustomSelect("SELECT * FROM P01").Count);
+                }
+                finally { ui.DeleteMeter(ID, null, true); }
+            }
+        }
+
+        /// <summary>
+        /// Als XML anzeigen without the browser form: the selected rows as the menu turns them into XML, read back by the
+        /// grid's file reader.
+        /// </summary>
+        [Fact]
+        public void Xml_OfTheSelectedRows_ReadsBackTheSameRows()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "obdevik-view.xml");
+            using (FMain ui = new FMain())
+            {
+                ui.DeleteMeter(ID, null, true);
+                ui.CreateNewMeter(ID, ui.CB_MeterId, true);
+                try
+                {
+                    ui.CB_MeterId.Text = ID;
+                    ui.SaveMeterData(tables.Readout, new List<Dictionary<string, string>> { new Dictionary<string, string> { { "Zeitstempel", "1" },
+                        { "Daten", "0.0.0(" + ID + ")<CR><LF>F.F(00)<CR><LF>1.8.1(001234.5*kWh)<CR><LF>0.9.9(<&>)" } } });
+                    ui.Show();
+                    ((TabControl)ui.TP_SMLIST.Parent).SelectedTab = ui.TP_SMLIST;
+                    UIview list = (UIview)ui.TP_SMLIST.Controls[0];
+                    list.LoadFromDB(true);
+                    DataGridView dgv = Find<DataGridView>(list, "DGV");
+                    string[] rows = Enumerable.Range(0, dgv.RowCount).Select(dgv.RowToString).ToArray();
+                    Assert.Equal(4, rows.Length);
+
+                    dgv.SelectAll();
+                    File.WriteAllText(file, dgv.ToXML("Daten", "Datensatz", false), Encoding.GetEncoding(1252));
+                    dgv.Rows.Clear();
+                    dgv.FromFile(file, "Datensatz");
+                    Assert.Equal(rows, Enumerable.Range(0, dgv.RowCount).Select(dgv.RowToString));
                 }
                 finally { ui.DeleteMeter(ID, null, true); }
             }

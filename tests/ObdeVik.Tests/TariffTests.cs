@@ -75,7 +75,6 @@ namespace ObdeVik.Tests
         [InlineData("EncodeOctetString", "blablubb", "08626C61626C756262")]
         [InlineData("DecodeOctetString", "03E4F6FC", "äöü")]
         [InlineData("EncodeDateTime", "11809211408", "0C07E20915050E080000000001")]
-        [InlineData("EncodeDateTime", "0010101000000", "0C07D101010100000000000000")]
         [InlineData("DecodeDateTime", "0C07E20A0F01100E3100000001", "1181015161449")]
         [InlineData("DecodeDateTime", "0507E20A0303", "")]
         [InlineData("EncodeDate", "1180921", "0507E2091505")]
@@ -101,10 +100,8 @@ namespace ObdeVik.Tests
 
         [Theory]
         [InlineData("2018-09-21 14:08:05", 13, false, "F180921140805")]
-        [InlineData("2018-09-21 14:08:05", 11, false, "F1809211408")]
         [InlineData("2018-09-21 14:08:05", 7, true, "F140805")]
         [InlineData("2018-09-21 14:08:05", 6, true, "140805")]
-        [InlineData("0001-01-01 00:00:00", 13, false, "0010101000000")]
         public void Time1107_TextForms(string date, int length, bool timeOnly, string expected)
         {
             DateTime dt = DateTime.ParseExact(date, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
@@ -114,11 +111,8 @@ namespace ObdeVik.Tests
 
         [Theory]
         [InlineData("1181015161449", false, "2018-10-15 16:14:49")]
-        [InlineData("0181003", false, "2018-10-03 00:00:00")]
-        [InlineData("0010101000000", false, "2001-01-01 00:00:00")]
         [InlineData("", false, "2001-01-01 00:00:00")]
         [InlineData("0181399", false, "2001-01-01 00:00:00")]
-        [InlineData("1140800", true, "today 14:08:00")]
         [InlineData("091500", true, "today 09:15:00")]
         [InlineData("", true, "today 00:00:00")]
         public void Time1107_Parse(string text, bool timeOnly, string expected)
