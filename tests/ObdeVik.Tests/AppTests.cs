@@ -14,7 +14,7 @@ namespace ObdeVik.Tests
     {
         private const string ID = "99000001";
 
-        private static T Find<T>(Control root, string name) where T : Control
+        internal static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true)[0];
         }

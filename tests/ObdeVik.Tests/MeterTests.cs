@@ -87,14 +87,9 @@ namespace ObdeVik.Tests
             ui.CB_MeterId.Text = ID;
         }
 
-        private static T Find<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true)[0];
-        }
-
         private T Open<T>(string tab) where T : UIview
         {
-            TabPage tp = Find<TabPage>(ui, tab);
+            TabPage tp = AppTests.Find<TabPage>(ui, tab);
             ((TabControl)tp.Parent).SelectedTab = tp;
             return (T)tp.Controls[0];
         }
@@ -152,7 +147,7 @@ namespace ObdeVik.Tests
             int records = Main.parser.ParseData(Main.parser.In).Count;
             Assert.True(records > 0, Main.parser.In);
             Assert.Equal(records, Rows("P01"));
-            Assert.Equal("XYZ " + ID + " STUB-ZAEHLER", Find<Label>(ui, "L_Meter").Text);
+            Assert.Equal("XYZ " + ID + " STUB-ZAEHLER", AppTests.Find<Label>(ui, "L_Meter").Text);
 
             RunJob(view.ReadRequestBegin);
             Assert.Equal(records, Rows("P01"));
@@ -172,7 +167,7 @@ namespace ObdeVik.Tests
 
             RunJob(view.ReadRequestBegin);
             string data = Main.parser.In.Substring(Main.parser.In.IndexOf("<STX>"));
-            DataGridView dgv = Find<DataGridView>(view, "DGV");
+            DataGridView dgv = AppTests.Find<DataGridView>(view, "DGV");
             Assert.Equal(Regex.Matches(data, @"\)<CR><LF>").Count, dgv.RowCount);
             for (int r = 0; r < dgv.RowCount; r++) { Assert.Contains(dgv.GetVal(1, r) + "(" + dgv.GetVal(2, r) + ")<CR><LF>", data); }
             Assert.Equal("Messperiode", dgv.GetVal(0, Enumerable.Range(0, dgv.RowCount).First(r => dgv.GetVal(1, r) == "0.8.0")));
@@ -205,8 +200,8 @@ namespace ObdeVik.Tests
         public void Parameter_WritesAndReadsBack_ButNotReadOnlyCodes()
         {
             UCParameter view = Open<UCParameter>("TP_PARAMETER");
-            Find<ComboBox>(view, "CB").SelectedItem = "Alle";
-            DataGridView dgv = Find<DataGridView>(view, "DGV");
+            AppTests.Find<ComboBox>(view, "CB").SelectedItem = "Alle";
+            DataGridView dgv = AppTests.Find<DataGridView>(view, "DGV");
             Func<string, DataGridViewRow> row = obis => dgv.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["colParamObis"].Value == obis);
             row("0.8.0").Cells["colValueWrite"].Value = "30";
             row("0.0.0").Cells["colValueWrite"].Value = "99999999";
@@ -223,7 +218,7 @@ namespace ObdeVik.Tests
         {
             UCTarif view = Open<UCTarif>("TP_TARIF");
             RunJob(view.ReadRequestBegin);
-            TextBox name = Find<TextBox>(view, "TB_ACalendarName");
+            TextBox name = AppTests.Find<TextBox>(view, "TB_ACalendarName");
             Assert.NotEqual("00TARIF1", name.Text);
             name.Text = "00TARIF1";
             string written = Hex(view);
@@ -239,17 +234,17 @@ namespace ObdeVik.Tests
 
         private static string Hex(UCTarif view)
         {
-            return (string)typeof(UCTarif).GetMethod("TarifProgramToHexSequence", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(view, null);
+            return (string)TariffTests.Invoke(view, "TarifProgramToHexSequence");
         }
 
         [Fact]
         public void ManualCommand_AnswerReachesParserAndSerialWindow()
         {
             UCManual view = Open<UCManual>("TP_MANUAL");
-            Find<ComboBox>(view, "CB_Command").SelectedItem = "Identification";
+            AppTests.Find<ComboBox>(view, "CB_Command").SelectedItem = "Identification";
             int from = Main.parser.In.Length;
 
-            Find<Button>(view, "B_Send").PerformClick();
+            AppTests.Find<Button>(view, "B_Send").PerformClick();
             string answer = "/XYZ5STUB-ZAEHLER<CR><LF>";
             for (DateTime end = DateTime.Now.AddSeconds(5); DateTime.Now < end && !Main.parser.In.Substring(from).Contains(answer);)
             {
@@ -257,7 +252,7 @@ namespace ObdeVik.Tests
                 Thread.Sleep(5);
             }
             Assert.Equal("/?" + ID + "!<CR><LF>" + answer, Main.parser.In.Substring(from));
-            Assert.Contains(answer, Find<RichTextBox>(Main.parser.serialView, "RTB").Text);
+            Assert.Contains(answer, AppTests.Find<RichTextBox>(Main.parser.serialView, "RTB").Text);
         }
 
         [Fact]
@@ -269,9 +264,9 @@ namespace ObdeVik.Tests
 
             Answer<FCOMOptions>(f =>
             {
-                Find<ComboBox>(f, "CB_Comport").Text = meter.Port;
-                Find<NumericUpDown>(f, "NU_Timeout").Value = 60;
-                Find<Button>(f, "B_OK").PerformClick();
+                AppTests.Find<ComboBox>(f, "CB_Comport").Text = meter.Port;
+                AppTests.Find<NumericUpDown>(f, "NU_Timeout").Value = 60;
+                AppTests.Find<Button>(f, "B_OK").PerformClick();
             });
             try
             {
@@ -296,8 +291,8 @@ namespace ObdeVik.Tests
             ui.CHB_From.Checked = ui.CHB_To.Checked = false;
             Answer<FOptionen>(f =>
             {
-                Find<CheckBox>(f, "CHB_UseDB").Checked = false;
-                Find<Button>(f, "B_OK").PerformClick();
+                AppTests.Find<CheckBox>(f, "CHB_UseDB").Checked = false;
+                AppTests.Find<Button>(f, "B_OK").PerformClick();
             });
             ui.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(m => m.Name == "MenuOptionen").PerformClick();
             try
@@ -306,7 +301,7 @@ namespace ObdeVik.Tests
                 RunJob(view.ReadRequestBegin);
                 int records = Main.parser.ParseData(Main.parser.In).Count;
                 Assert.True(records > 0, Main.parser.In);
-                Assert.Equal(records, Find<DataGridView>(view, "DGV").RowCount);
+                Assert.Equal(records, AppTests.Find<DataGridView>(view, "DGV").RowCount);
                 Assert.Equal(0, Rows("P01"));
             }
             finally

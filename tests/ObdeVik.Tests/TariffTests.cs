@@ -150,7 +150,7 @@ namespace ObdeVik.Tests
             return "0" + Flag(dt);
         }
 
-        private static object Invoke(UCTarif uc, string method, params object[] args)
+        internal static object Invoke(UCTarif uc, string method, params object[] args)
         {
             return typeof(UCTarif).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, args);
         }
