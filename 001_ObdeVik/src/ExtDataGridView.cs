@@ -135,10 +135,10 @@ namespace ObdeVik
                 if (manualNumCells > 0) {
                     toRow = fromRow + manualNumCells;
                 }
-                // Adds a single row when the target end touches the last row, which keeps a spare
-                // row below the fill.
+                // Adds rows until the target end lies above the last row, which keeps a spare row
+                // below the fill.
                 if (dgv.Rows.Count - 1 <= toRow) {
-                    dgv.Rows.Add();
+                    dgv.Rows.Add(toRow - dgv.Rows.Count + 2);
                     dgv.UpdateIndexColumn();
                 }
                 for (int col = fromCol; col <= toCol; col++) {
@@ -183,7 +183,7 @@ namespace ObdeVik
                     toRow = fromRow + manualNumCells;
                 }
                 if (dgv.Rows.Count - 1 <= toRow) {
-                    dgv.Rows.Add();
+                    dgv.Rows.Add(toRow - dgv.Rows.Count + 2);
                     dgv.UpdateIndexColumn();
                 }
                 for (int col = fromCol; col <= toCol; col++) {
@@ -209,27 +209,16 @@ namespace ObdeVik
                                 break;
                             }
                         }
-                        // Counts the leading zeros of the digit run so they stay in the fixed
-                        // prefix. Example: "AB007" gives endNum "007", sposEnd 1, two zeros,
-                        // prefix "AB00", and cells AB007, AB008, AB009.
-                        int add13after = 0;
-                        for (int i = 0; i < endNum.Length; i++) {
-                            if (endNum[i] == '0') {
-                                add13after++;
-                            } else {
-                                break;
-                            }
-                        }
-
                         int addAfter = 0;
                         long endNumFinal;
                         // No trailing digits leaves endNum empty, the parse fails, and the text is
                         // copied unchanged. An all-digit value such as "42" gives an empty prefix
-                        // and 42, 43, 44.
+                        // and 42, 43, 44. The numbers keep the width of the digit run, so leading
+                        // zeros stay: "AB009" gives AB009, AB010, AB011.
                         if (long.TryParse(endNum, out endNumFinal)) {
-                            string startText = fillWith.Substring(0, sposEnd + 1 + add13after);
+                            string startText = fillWith.Substring(0, sposEnd + 1);
                             for (int row = fromRow; row <= toRow; row++) {
-                                dgv[col, row].Value = startText + (endNumFinal + addAfter).ToString();
+                                dgv[col, row].Value = startText + (endNumFinal + addAfter).ToString().PadLeft(endNum.Length, '0');
                                 addAfter++;
                             }
                         } else {
@@ -838,7 +827,7 @@ namespace ObdeVik
             }
             dgv.E_Resize(true);
             // Places the current cell on the first row's checkbox.
-            if (dgv.Columns.Count > 1 && chart.Series.Count > 0) dgv.CurrentCell = dgv[1, 0];
+            if (dgv.Columns.Count > 1 && dgv.Rows.Count > 0) dgv.CurrentCell = dgv[1, 0];
         }
 
         public static void E_CurrentCell_Show(this DataGridView dgv) {
@@ -1066,8 +1055,7 @@ namespace ObdeVik
             foreach (XmlNode node in nodes) {
                 Dictionary<string, string> childDic = node.ToChildDictionary(false);
                 if (childDic.Count == 0) continue;
-                int rIdx = dgv.Rows.Count;
-                dgv.Rows.Add();
+                int rIdx = dgv.Rows.Add();
                 foreach (string key in childDic.Keys) {
                     foreach (DataGridViewColumn c in dgv.Columns) {
                         if (c.HeaderText.Equals(key)) {
@@ -1101,8 +1089,8 @@ namespace ObdeVik
 
         /// <summary>
         /// Shows only rows whose column value, from startCompareIdx on, parses to a number in
-        /// [minValue, maxValue]. Text that does not parse counts as 0. Null cells stay visible.
-        /// Returns the number of visible rows.
+        /// [minValue, maxValue]. Text that does not parse, or ends before startCompareIdx, counts
+        /// as 0. Null cells stay visible. Returns the number of visible rows.
         /// </summary>
         public static int FilterLong(this DataGridView dgv, string columnName, int startCompareIdx = 0, long minValue = long.MinValue, long maxValue = long.MaxValue) {
             int result = 0;
@@ -1110,7 +1098,7 @@ namespace ObdeVik
                 foreach (DataGridViewRow row in dgv.Rows) {
                     object obj = row.Cells[columnName].Value;
                     if (obj != null) {
-                        string lNum = obj.ToString().Substring(startCompareIdx);
+                        string lNum = obj.ToString().Length > startCompareIdx ? obj.ToString().Substring(startCompareIdx) : "";
                         long lNumParsed;
                         long.TryParse(lNum, out lNumParsed);
                         row.Visible = (lNumParsed >= minValue && lNumParsed <= maxValue);

@@ -92,8 +92,8 @@ namespace ObdeVik
 
         /// <summary>
         /// Replaces the table's rows with the file's lines. With createColumns, the first line also
-        /// defines the columns, but it is then read as data unless withoutHeader is set. Header
-        /// splitting drops empty names, so ";;" does not create blank columns.
+        /// defines the columns, but it is then read as data unless withoutHeader is set. An empty
+        /// header name still makes a column, so the data fields stay in their places.
         /// </summary>
         public static void FromCSV(this System.Data.DataTable dt, string filePath, bool withoutHeader = false, bool createColumns = false)
         {
@@ -105,7 +105,7 @@ namespace ObdeVik
                 if( createColumns && l.Count > 0)
                 {
                     dt.Columns.Clear();
-                    var header = l[0].Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+                    var header = l[0].Split(new string[] { ";" }, StringSplitOptions.None);
                     foreach( string s in header)
                         dt.Columns.Add(s);
                 }
@@ -775,7 +775,8 @@ namespace ObdeVik
             if (rtb == null || suchwort == null) return;
             if (wortIndex >= 0)
             {
-                wortIndex = rtb.Text.IndexOf(suchwort, wortIndex);
+                // A replacement at the end can leave wortIndex past the shortened text.
+                wortIndex = rtb.Text.IndexOf(suchwort, Math.Min(wortIndex, rtb.Text.Length));
                 if (wortIndex >= 0) // gefunden
                 {
                     rtb.Select(wortIndex, suchwort.Length);
@@ -828,9 +829,6 @@ namespace ObdeVik
                         rtb.Select(wortIndex, suchwort.Length);
                         rtb.SelectionBackColor = colorSingleSelect;
                         rtb.ScrollToCaret();
-                        // Moving one position back means the next call skips the match just found
-                        // instead of finding it again.
-                        wortIndex--;
                     }
                 }
                 else // from last position to start
@@ -859,8 +857,8 @@ namespace ObdeVik
                 string[] keyArray = rtb.Lines[startLineIdx].Split(';');
                 int keyCount = keyArray.Count();
                 // If the loop runs to the end without a stop line, endLineIdx keeps this value,
-                // which is the key count rather than a line index.
-                endLineIdx = keyCount;
+                // the line count, one past the last line.
+                endLineIdx = count;
 
                 for (int i = startLineIdx + 1; i < count; i++)
                 {

@@ -30,7 +30,11 @@ namespace ObdeVik
         }//----- get: SettingValue ---------
       set
         {//--------- set: SettingValue ---------
-        if (L.Text.StartsWith("Schrift")) B.Font = value.ToFont();
+        if (L.Text.StartsWith("Schrift"))
+          {
+          B.Font = value.ToFont();
+          B.Text = B.Font.AsString();
+          }
         else B.BackColor = value.AsColor();
         }//----- set: SettingValue ---------
       }
