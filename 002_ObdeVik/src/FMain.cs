@@ -122,8 +122,8 @@ namespace ObdeVik
             foreach (TabPage tp in TC.TabPages)
             {
                 // Clearing first lets this method be called again after a role change without
-                // stacking a second set of views.
-                tp.Controls.Clear();
+                // stacking a second set of views; the old views are disposed, which removes them.
+                while (tp.Controls.Count > 0) { tp.Controls[0].Dispose(); }
             }
 
             UCProfile ucDayArchive = new UCProfile(tables.P01); // VerbrauchsTagArchiv/Tageszählerstandsgang
@@ -770,13 +770,15 @@ namespace ObdeVik
             // confirms and the sequence is restarted.
             if (Main.parser.IsPasswordRejected(input) && !MenuDebugMode.Checked)
             {
-                FPass f = new FPass(input);
-                if (DialogResult.OK == f.ShowDialog())
+                using (FPass f = new FPass(input))
                 {
-                    Main.ui.Job = "Wiederhole letzte Abfrage mit anderem Passwort...";
-                    Main.ui.retryPassword = f.GetRetryPassword(Main.ui.CB_MeterId.Text);
-                    Main.parser.RetrySequence();
-                    return true;
+                    if (DialogResult.OK == f.ShowDialog())
+                    {
+                        Main.ui.Job = "Wiederhole letzte Abfrage mit anderem Passwort...";
+                        Main.ui.retryPassword = f.GetRetryPassword(Main.ui.CB_MeterId.Text);
+                        Main.parser.RetrySequence();
+                        return true;
+                    }
                 }
             }
             return false;
@@ -925,9 +927,10 @@ namespace ObdeVik
             Control c = TC.SelectedTab.GetControlByType(typeof(UIview), true);
             if (c != null && c.GetType() == typeof(UCProfile))
             {
-                // This indexer requires a database for the current meter id; without one, the
-                // lookup throws before anything is deleted.
-                Main.dMeterDB[CB_MeterId.Text].BeginTransaction();
+                // Without a database for the current meter id, DeleteMeterTableLine reports it and
+                // only the grid lines are removed.
+                bool hasDB = Main.dMeterDB.ContainsKey(CB_MeterId.Text);
+                if (hasDB) { Main.dMeterDB[CB_MeterId.Text].BeginTransaction(); }
                 // With Ctrl+L the context menu was never opened, so SourceControl is null and the
                 // grid passed as sender is used instead.
                 if (dgv == null && sender != null) { try { dgv = (DataGridView)sender; } catch { return; } }
@@ -938,7 +941,7 @@ namespace ObdeVik
                 {
                     if(dgvc.RowIndex >= 0) { DeleteMeterTableLine(((UIview)c).tableType, dgv.GetVal(0, dgvc.RowIndex)); }                 
                 }
-                Main.dMeterDB[CB_MeterId.Text].EndTransaction();
+                if (hasDB) { Main.dMeterDB[CB_MeterId.Text].EndTransaction(); }
             }
             if (dgv != null)
             {

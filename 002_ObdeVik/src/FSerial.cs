@@ -194,13 +194,12 @@ namespace ObdeVik
                         // Steps past the 0x03/0x04 end byte; the byte after it is the transmitted
                         // BCC, e.g. start at 0, end at index 5 gives count 6 and bcc = bytes[6].
                         count++;
-                        // Throws if the line ends with the end byte and its BCC has not yet
-                        // arrived.
-                        byte bcc = hexLastLineBytes[count];
 
                         //Teilstring BCC berechnen
-                        if (!hexLastLineBytes.IsNullOrEmpty())
+                        // Only once the BCC after the end byte has arrived.
+                        if (hexLastLineBytes.Length > count)
                         {
+                            byte bcc = hexLastLineBytes[count];
                             // The checksum covers the first count bytes, start byte through end
                             // byte inclusive.
                             var nbcc = Commands1107.CalculateBCC(hexLastLineBytes, count);

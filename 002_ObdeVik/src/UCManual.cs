@@ -115,9 +115,9 @@ namespace ObdeVik
             //BCC im letzten Zeichen neu berechnen
             if (CB_ToSend.Text.Contains("<ETX>"))
             {
-                // Assumes the last byte is the BCC slot after ETX; with nothing after ETX the ETX
-                // itself gets overwritten.
+                // The last byte is the BCC slot after ETX; with nothing after ETX a slot is added.
                 byte[] command = Transmission.TranslateToByteString(CB_ToSend.Text);
+                if (Array.IndexOf(command, (byte)3) == command.Length - 1) { Array.Resize(ref command, command.Length + 1); }
                 // The checksum covers all bytes before the last one.
                 command[command.Length - 1] = Commands1107.CalculateBCC(command, command.Length - 1);
                 CB_ToSend.Text = command.AsString1252().TranslateToReadableASCII();

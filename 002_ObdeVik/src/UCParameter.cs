@@ -53,7 +53,7 @@ namespace ObdeVik
             ExtControl.DoubleBufferRecursive(this, true);
             dgv = DGV;
 
-            timer = new Timer();
+            timer = new Timer(components);
             timer.Interval = 100;
             timer.Tick += OnTimerTick;
 

@@ -38,7 +38,8 @@ namespace ObdeVik
                 B_ShowPW2.Enabled = true;
                 B_ShowPW3.Enabled = true;
             }
-            this.timer = new Timer();
+            this.components = new System.ComponentModel.Container();
+            this.timer = new Timer(this.components);
             // 3000 ms is how long an entry stays revealed after an eye button click or a key
             // stroke.
             this.timer.Interval = 3000;
@@ -129,9 +130,12 @@ namespace ObdeVik
             TB_Pin.Tag = TB_Pin.Text;
             var dic = new System.Collections.Generic.Dictionary<string, string>();
             // Keys are the colPass enum names, so renaming an enum member changes the column
-            // written.
-            dic.Add(Enum.GetName(typeof(colPass), colPass.Passwort1), cAES.Encode(TB_Pass1.Text));
-            dic.Add(Enum.GetName(typeof(colPass), colPass.Passwort2), cAES.Encode(TB_Pass2.Text));
+            // written. Customers see the passwords blanked, so only the PIN is written for them.
+            if (Main.rolle.currentUser != Benutzer.Kunde)
+            {
+                dic.Add(Enum.GetName(typeof(colPass), colPass.Passwort1), cAES.Encode(TB_Pass1.Text));
+                dic.Add(Enum.GetName(typeof(colPass), colPass.Passwort2), cAES.Encode(TB_Pass2.Text));
+            }
             dic.Add(Enum.GetName(typeof(colPass), colPass.PIN), cAES.Encode(TB_Pin.Text));
             Main.ui.SaveMeterData(tables.Password, dic);
             Main.ui.Job = "";

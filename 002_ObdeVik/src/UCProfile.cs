@@ -306,9 +306,10 @@ namespace ObdeVik
             }
             catch { }
 
+            // An empty grid, e.g. after switching to a meter without rows, has no row to mark.
+            if (count == 0) { return; }
             foreach (DataGridViewColumn col2 in DGV.Columns)
             {
-                // Throws when the grid has no rows, because selIdx is then 0.
                 DGV[col2.Index, selIdx].Style.BackColor = Color.Yellow;
             }
 
@@ -319,7 +320,7 @@ namespace ObdeVik
                 // overwritten on a later sort.
                 if ((v2 != DateTime.MaxValue) && ((DGV[5, selIdx].Value == null) || (DGV[5, selIdx].Value.ToString() == "")))
                     DGV[5, selIdx].Value = "Zeitraum=" + v1.Subtract(v2).TotalDays + "Tag(e)";
-                else if (v2 == DateTime.MaxValue)
+                else if ((v2 == DateTime.MaxValue) && ((DGV[5, selIdx].Value == null) || (DGV[5, selIdx].Value.ToString() == "")))
                     DGV[5, selIdx].Value = "Zeitraum=0 Tage";
             }
         }
@@ -465,11 +466,12 @@ namespace ObdeVik
                     item.Visible = false;
 
 
-                // IndexOf gives -1 for a name the list does not contain, and SetItemChecked then
-                // throws. Each name must match a list entry exactly.
+                // A name the rebuilt list does not contain is skipped; each name must match a list
+                // entry exactly.
                 foreach (string item in lCheckedColumns)
                 {
                     int idx = CLB.Items.IndexOf(item);
+                    if (idx < 0) { continue; }
                     CLB.SetItemChecked(idx, true);
                     ShowHideDataTableColumn(item, true);
                 }

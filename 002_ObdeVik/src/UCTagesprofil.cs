@@ -55,7 +55,8 @@ namespace ObdeVik
 			// Default name numbers from one: Id 0 gives "Tagesprofil1", or "PTagesprofil1" when
 			// passive.
 			TB.Text += "Tagesprofil" + (Id + 1);
-			this.timer = new Timer();
+			this.components = new System.ComponentModel.Container();
+			this.timer = new Timer(this.components);
 			// Three seconds of no typing before the week selections pick up a rename.
 			this.timer.Interval = 3000;
 			this.timer.Tick += new EventHandler(this.timerTick);
@@ -92,8 +93,9 @@ namespace ObdeVik
 		{
 			if (P_Body.Controls.Count > 0)
 			{
-				// Index 0 is the earliest added point, not the one shown at the top.
-				P_Body.Controls.RemoveAt(0);
+				// Index 0 is the earliest added point, not the one shown at the top. Disposing it
+				// removes it from the panel.
+				P_Body.Controls[0].Dispose();
 			}
 		}
 

@@ -114,6 +114,14 @@ namespace ObdeVik
             // result.
             writingTarifSequence = true;
             string dataHex = TarifProgramToHexSequence();
+            // An invalid program has already been reported; nothing is sent.
+            if (string.IsNullOrEmpty(dataHex))
+            {
+                writingTarifSequence = false;
+                Main.ui.Job = "";
+                Main.ui.EnDisableUI(true);
+                return;
+            }
             Main.parser.StartSequence(Parser1107.Sequences.WRITEBLOCKWISE, TARIF_OBIS, dataHex, null);
         }
 
@@ -238,6 +246,9 @@ namespace ObdeVik
             DTP_PassiveActivation.Value = DateTime.Now;
 
             //Listen leeren
+            // The profile controls cleared from the panels above are released with their lists.
+            foreach (List<UserControl> l in new[] { lTagesprofile, lWochenprofile, lSesonprofile, lPassiveTagesprofile, lPassiveWochenprofile, lPassiveSeasonprofile, lSpecialprofile })
+                l.ForEach(uc => uc.Dispose());
             lTagesprofile.Clear();
             lWochenprofile.Clear();
             lSesonprofile.Clear();
@@ -731,6 +742,7 @@ namespace ObdeVik
             if (lastControl >= 0)
             {
                 p.Controls.Remove(l[lastControl]);
+                l[lastControl].Dispose();
                 l.Remove(l[lastControl]);
             }
             p.AutoSize = true;

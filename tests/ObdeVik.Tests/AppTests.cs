@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -74,13 +75,19 @@ namespace ObdeVik.Tests
                     Assert.Equal("", Find<TextBox>(pass, "TB_Pass1").Text);
                     Assert.Equal("1234", Find<TextBox>(pass, "TB_Pin").Text);
                     Assert.Equal("1234", ui.GetPasswort(ID));
+
+                    // Kunde saving a new PIN keeps both passwords.
+                    Find<TextBox>(pass, "TB_Pin").Text = "4321";
+                    pass.Speichern();
+                    Assert.Equal("00000000", cAES.Decode(Main.dMeterDB[ID].Get(tables.Password, colPass.Passwort1)));
+                    Assert.Equal("4321", ui.GetPasswort(ID));
                 }
                 finally { ui.DeleteMeter(ID, null, true); }
             }
         }
 
         [Fact]
-        public void View_SavedToFile_LoadsBackSameRows()
+        public void View_SavedToFile_LoadsBackSameRows_AndLinesAreRemoved()
         {
             string file = Path.Combine(Path.GetTempPath(), "obdevik-view.csv");
             File.Delete(file);
@@ -104,13 +111,28 @@ namespace ObdeVik.Tests
                     log.SaveToFile();
                     Assert.True(File.Exists(file));
 
-                    // The file loads into another view with the same rows.
-                    UIview history = (UIview)Find<TabPage>(ui, "TP_HISTORY").Controls[0];
+                    // The file loads into another view with the same rows, here for a meter id without a database.
+                    TabPage tp = Find<TabPage>(ui, "TP_HISTORY");
+                    ((TabControl)tp.Parent).SelectedTab = tp;
+                    ui.CB_MeterId.Text = "99000002";
+                    UIview history = (UIview)tp.Controls[0];
                     AnswerFileDialog(file);
                     history.LoadFromFile();
                     DataGridView a = Find<DataGridView>(log, "DGV"), b = Find<DataGridView>(history, "DGV");
                     Assert.Equal(3, b.RowCount);
                     for (int r = 0; r < a.RowCount; r++) { Assert.Equal(a.RowToString(r), b.RowToString(r)); }
+
+                    // Zeilen löschen (Ctrl+L): without a database only the grid line goes, after a message; with
+                    // one, the line leaves the database too.
+                    CloseMessageBox();
+                    RemoveLine(ui, b);
+                    Assert.Equal(2, b.RowCount);
+                    tp = Find<TabPage>(ui, "TP_LOG");
+                    ((TabControl)tp.Parent).SelectedTab = tp;
+                    ui.CB_MeterId.Text = ID;
+                    RemoveLine(ui, a);
+                    Assert.Equal(2, a.RowCount);
+                    Assert.Equal(2, Main.dMeterDB[ID].CustomSelect("SELECT * FROM P98").Count);
                 }
                 finally { ui.DeleteMeter(ID, null, true); }
             }
@@ -179,6 +201,29 @@ namespace ObdeVik.Tests
                 }
                 finally { ui.DeleteMeter(ID, null, true); }
             }
+        }
+
+        private static void RemoveLine(FMain ui, DataGridView dgv)
+        {
+            dgv.ClearSelection();
+            dgv[1, 0].Selected = true;
+            typeof(FMain).GetMethod("MenuCMS_removeline_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ui, new object[] { dgv, null });
+        }
+
+        /// <summary>
+        /// Closes the next message box once it is shown.
+        /// </summary>
+        internal static void CloseMessageBox()
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "MessageBoxForm");
+                if (f == null) { return; }
+                t.Stop();
+                f.Close();
+            };
+            t.Start();
         }
 
         /// <summary>

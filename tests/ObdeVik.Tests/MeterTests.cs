@@ -230,6 +230,14 @@ namespace ObdeVik.Tests
             Assert.Equal("00TARIF1", name.Text);
             Assert.Equal(written, Main.parser.TarifToString(Main.parser.In, out _));
             Assert.Equal(written, Hex(view));
+
+            // Two switching points at the same time: the warning shows and nothing is sent.
+            UCTagesprofil day = (UCTagesprofil)view.GetControlByType(typeof(UCTagesprofil), true);
+            day.lUmschalt[0].DTP.Value = day.lUmschalt[1].DTP.Value;
+            AppTests.CloseMessageBox();
+            view.WriteRequestBegin();
+            for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end && !ui.CanAbort;) { Application.DoEvents(); Thread.Sleep(5); }
+            Assert.False(ui.CanAbort);
         }
 
         private static string Hex(UCTarif view)
@@ -253,6 +261,17 @@ namespace ObdeVik.Tests
             }
             Assert.Equal("/?" + ID + "!<CR><LF>" + answer, Main.parser.In.Substring(from));
             Assert.Contains(answer, AppTests.Find<RichTextBox>(Main.parser.serialView, "RTB").Text);
+
+            // With the BCC check on, a send while the last received block still lacks its BCC is logged.
+            CheckBox bcc = AppTests.Find<CheckBox>(Main.parser.serialView, "CHB_CheckBCC");
+            bcc.Checked = true;
+            try
+            {
+                Main.parser.serialView.AddReceive("\u0002(00)\u0003");
+                Main.parser.serialView.AddSend(new byte[] { 6 }, "<ACK>");
+                Assert.EndsWith("<ACK>", AppTests.Find<RichTextBox>(Main.parser.serialView, "RTB").Text.TrimEnd());
+            }
+            finally { bcc.Checked = false; }
         }
 
         [Fact]
