@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -211,19 +212,27 @@ namespace ObdeVik.Tests
         }
 
         /// <summary>
-        /// Closes the next message box once it is shown.
+        /// Answers the next visible dialog of type T (that which accepts, if given) once it is shown.
         /// </summary>
-        internal static void CloseMessageBox()
+        internal static void Answer<T>(Action<T> answer, Func<T, bool> which = null) where T : Form
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "MessageBoxForm");
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (which == null || which(x)));
                 if (f == null) { return; }
                 t.Stop();
-                f.Close();
+                answer(f);
             };
             t.Start();
+        }
+
+        /// <summary>
+        /// Closes the next message box once it is shown.
+        /// </summary>
+        internal static void CloseMessageBox()
+        {
+            Answer<Form>(f => f.Close(), f => f.GetType().Name == "MessageBoxForm");
         }
 
         /// <summary>
@@ -231,20 +240,12 @@ namespace ObdeVik.Tests
         /// </summary>
         private static void AnswerFileDialog(string path)
         {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
+            // The file dialog's form starts with the focus in its file name box.
+            Answer<Form>(f =>
             {
-                foreach (Form f in Application.OpenForms)
-                {
-                    // The file dialog's form starts with the focus in its file name box.
-                    if (f.AcceptButton == null || !(f.ActiveControl is ComboBox)) { continue; }
-                    t.Stop();
-                    f.ActiveControl.Text = path;
-                    ((Button)f.AcceptButton).PerformClick();
-                    return;
-                }
-            };
-            t.Start();
+                f.ActiveControl.Text = path;
+                ((Button)f.AcceptButton).PerformClick();
+            }, f => f.AcceptButton != null && f.ActiveControl is ComboBox);
         }
     }
 }

@@ -116,22 +116,6 @@ namespace ObdeVik.Tests
         }
 
         /// <summary>
-        /// Answers the next dialog of type T once it is shown.
-        /// </summary>
-        private static void Answer<T>(Action<T> answer) where T : Form
-        {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f == null) { return; }
-                t.Stop();
-                answer(f);
-            };
-            t.Start();
-        }
-
-        /// <summary>
         /// P.01: a second read finds the same records again; a meter id the meter does not have ends in reply timeouts.
         /// </summary>
         [Fact]
@@ -281,7 +265,7 @@ namespace ObdeVik.Tests
             Main.parser.InitComPort();
             Assert.Equal(Color.Red, ui.B_Debug.BackColor);
 
-            Answer<FCOMOptions>(f =>
+            AppTests.Answer<FCOMOptions>(f =>
             {
                 AppTests.Find<ComboBox>(f, "CB_Comport").Text = meter.Port;
                 AppTests.Find<NumericUpDown>(f, "NU_Timeout").Value = 60;
@@ -308,7 +292,7 @@ namespace ObdeVik.Tests
             ui.DeleteMeter(ID, ui.CB_MeterId, true);
             ui.CB_MeterId.Text = ID;
             ui.CHB_From.Checked = ui.CHB_To.Checked = false;
-            Answer<FOptionen>(f =>
+            AppTests.Answer<FOptionen>(f =>
             {
                 AppTests.Find<CheckBox>(f, "CHB_UseDB").Checked = false;
                 AppTests.Find<Button>(f, "B_OK").PerformClick();
