@@ -1098,7 +1098,8 @@ namespace ObdeVik
                 foreach (DataGridViewRow row in dgv.Rows) {
                     object obj = row.Cells[columnName].Value;
                     if (obj != null) {
-                        string lNum = obj.ToString().Length > startCompareIdx ? obj.ToString().Substring(startCompareIdx) : "";
+                        string text = obj.ToString();
+                        string lNum = text.Length > startCompareIdx ? text.Substring(startCompareIdx) : "";
                         long lNumParsed;
                         long.TryParse(lNum, out lNumParsed);
                         row.Visible = (lNumParsed >= minValue && lNumParsed <= maxValue);

@@ -318,9 +318,10 @@ namespace ObdeVik
             {
                 // Only an empty remark is filled, so a remark the user has saved is not
                 // overwritten on a later sort.
-                if ((v2 != DateTime.MaxValue) && ((DGV[5, selIdx].Value == null) || (DGV[5, selIdx].Value.ToString() == "")))
+                bool remarkEmpty = (DGV[5, selIdx].Value == null) || (DGV[5, selIdx].Value.ToString() == "");
+                if ((v2 != DateTime.MaxValue) && remarkEmpty)
                     DGV[5, selIdx].Value = "Zeitraum=" + v1.Subtract(v2).TotalDays + "Tag(e)";
-                else if ((v2 == DateTime.MaxValue) && ((DGV[5, selIdx].Value == null) || (DGV[5, selIdx].Value.ToString() == "")))
+                else if ((v2 == DateTime.MaxValue) && remarkEmpty)
                     DGV[5, selIdx].Value = "Zeitraum=0 Tage";
             }
         }
