@@ -118,8 +118,7 @@ namespace ObdeVik
         /// </summary>
         public static void AutoFill(this DataGridView dgv, int manualNumCells = 0) {
             if (dgv == null) return;
-            int selCount = dgv.SelectedCells.Count;
-            if (selCount > 0) {
+            if (dgv.SelectedCells.Count > 0) {
                 // Start values make the first selected cell set both bounds. The loop builds the
                 // bounding rectangle of the selection, even when it is not contiguous.
                 int fromCol = int.MaxValue;
@@ -167,8 +166,7 @@ namespace ObdeVik
         /// </summary>
         public static void AutoInc(this DataGridView dgv, int manualNumCells = 0) {
             if (dgv == null) return;
-            int selCount = dgv.SelectedCells.Count;
-            if (selCount > 0) {
+            if (dgv.SelectedCells.Count > 0) {
                 int fromCol = int.MaxValue;
                 int toCol = 0;
                 int fromRow = int.MaxValue;
@@ -516,8 +514,7 @@ namespace ObdeVik
                 if (row.Index == userAddedRow) {
                     break;
                 }
-                Dictionary<string, string> dicRow = dgv.RowToDictionary(row.Index, keyIsToolTip, skipEmpty, false);
-                dicData.Add(row.Index, dicRow);
+                dicData.Add(row.Index, dgv.RowToDictionary(row.Index, keyIsToolTip, skipEmpty, false));
             }
             return dicData;
         }
@@ -529,7 +526,6 @@ namespace ObdeVik
             if (dgv == null) return;
             dgv.Rows.Clear();
             int row = 0;
-            int idx = 0;
             if (dic != null) {
                 Dictionary<string, string> rowValues;
                 foreach (int key in dic.Keys) {
@@ -541,8 +537,7 @@ namespace ObdeVik
                             // its key. Keys without a matching column are dropped.
                             bool save = keyIsToolTip ? column.ToolTipText == col : column.HeaderText == col;
                             if (save) {
-                                idx = column.Index;
-                                dgv[idx, row].Value = rowValues[col];
+                                dgv[column.Index, row].Value = rowValues[col];
                                 break;
                             }
                         }
@@ -1045,8 +1040,7 @@ namespace ObdeVik
 
         public static void FromXML(this DataGridView dgv, string filePath, string dataSetElementName) {
             if (dgv == null || String.IsNullOrEmpty(filePath)) return;
-            string xmlText = FileIO.ReadAsString1252(filePath);
-            XmlDocument xDoc = XmlIO.GetXmlDocumentFromString(xmlText);
+            XmlDocument xDoc = XmlIO.GetXmlDocumentFromString(FileIO.ReadAsString1252(filePath));
             List<XmlNode> nodes = new List<XmlNode>();
             // Each node found by name becomes a row. Nodes without children are skipped, and child
             // names are matched to header text.

@@ -183,35 +183,35 @@ namespace ObdeVik
         {
             // Runs before the dialog returns OK, which the designer sets on this button. Closing
             // the form any other way writes nothing back.
-            foreach (var obj in dicButton.Keys)
+            foreach (var x in dicButton.Keys)
             {
-                var name = dicButton[obj];
-                settings.SetSys(name.SettingName, name.SettingValue);
+                var uc = dicButton[x];
+                settings.SetSys(uc.SettingName, uc.SettingValue);
             }
-            foreach (var obj in dicPath.Keys)
+            foreach (var x in dicPath.Keys)
             {
-                var name = dicPath[obj];
-                settings.SetSys(name.SettingName, name.SettingValue);
+                var uc = dicPath[x];
+                settings.SetSys(uc.SettingName, uc.SettingValue);
             }
-            foreach (var obj in dicTextbox.Keys)
+            foreach (var x in dicTextbox.Keys)
             {
-                var name = dicTextbox[obj];
-                settings.SetSys(name.SettingName, name.SettingValue);
+                var uc = dicTextbox[x];
+                settings.SetSys(uc.SettingName, uc.SettingValue);
             }
-            foreach (var obj in dicCheckbox.Keys)
+            foreach (var x in dicCheckbox.Keys)
             {
-                var name = dicCheckbox[obj];
-                settings.SetSys(name.SettingName, name.SettingValue);
+                var uc = dicCheckbox[x];
+                settings.SetSys(uc.SettingName, uc.SettingValue);
             }
-            foreach (var obj in dicCombobox.Keys)
+            foreach (var x in dicCombobox.Keys)
             {
-                var name = dicCombobox[obj];
-                settings.SetSys(name.SettingName, name.SettingValue);
+                var uc = dicCombobox[x];
+                settings.SetSys(uc.SettingName, uc.SettingValue);
             }
-            foreach (var obj in dicNumeric.Keys)
+            foreach (var x in dicNumeric.Keys)
             {
-                var name = dicNumeric[obj];
-                settings.SetSys(name.SettingName, name.SettingValue);
+                var uc = dicNumeric[x];
+                settings.SetSys(uc.SettingName, uc.SettingValue);
             }
         }
     }

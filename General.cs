@@ -50,8 +50,7 @@ namespace ObdeVik
             dt.BeginLoadData();
             foreach (int key in dic.Keys)
             {
-                var dicValue = dic[key];
-                dt.AddFromDictionary(dicValue);
+                dt.AddFromDictionary(dic[key]);
             }
             dt.EndLoadData();
         }
@@ -64,10 +63,9 @@ namespace ObdeVik
             dt.BeginLoadData();
             foreach (long key in dic.Keys)
             {
-                var dicValue = dic[key];
                 // Each array must fit the column count and types. A mismatch throws from Rows.Add
                 // after BeginLoadData, and EndLoadData is then never called.
-                dt.Rows.Add(dicValue);
+                dt.Rows.Add(dic[key]);
             }
             dt.EndLoadData();
         }
@@ -444,10 +442,9 @@ namespace ObdeVik
             int val = 0;
             if (dic != null && dic.ContainsKey(key))
             {
-                string temp = dic[key];
                 // Returns the first space-separated token that parses as an int, for example 42
                 // for "approx 42 ms". If no token parses, the result is 0.
-                string[] split = temp.Split(' ');
+                string[] split = dic[key].Split(' ');
                 foreach (string s in split)
                 {
                     if (int.TryParse(s, out val))
@@ -465,8 +462,7 @@ namespace ObdeVik
             bool val = false;
             if (dic != null && dic.ContainsKey(key))
             {
-                string temp = dic[key];
-                bool.TryParse(temp, out val);
+                bool.TryParse(dic[key], out val);
             }
 
             return val;
@@ -477,9 +473,8 @@ namespace ObdeVik
             DateTime dtVal = DateTime.MinValue;
             if (dic != null && dic.ContainsKey(key))
             {
-                string temp = dic[key];
                 long val = 0;
-                if (long.TryParse(temp, out val))
+                if (long.TryParse(dic[key], out val))
                 {
                     // The value is read as a Windows file time and converted to local time. A
                     // value that does not parse gives DateTime.MinValue, and an out-of-range value

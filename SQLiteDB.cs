@@ -134,9 +134,9 @@ namespace ObdeVik
 
 		public DataTable GetFiltered(int tableID, string condition)
 		{
-			var dgv = new DataTable();
+			var dt = new DataTable();
 			
-			dgv.Locale = CultureInfo.InvariantCulture;
+			dt.Locale = CultureInfo.InvariantCulture;
 			
 			using (var cmd = new SQLiteCommand(connection))
 			{
@@ -146,14 +146,14 @@ namespace ObdeVik
 				
 				var fltData = ExecuteReader(cmd);
 				
-				foreach (int ck in Tables[tableID].Columns.Keys) dgv.Columns.Add(Tables[tableID].Columns[ck].ColumnName);
+				foreach (int ck in Tables[tableID].Columns.Keys) dt.Columns.Add(Tables[tableID].Columns[ck].ColumnName);
 				
 				// Each row's values must line up by position with the table's declared columns.
-				foreach (long rk in fltData.Keys) dgv.Rows.Add(fltData[rk]);
+				foreach (long rk in fltData.Keys) dt.Rows.Add(fltData[rk]);
 				
 			}
 			
-			return dgv;
+			return dt;
 		}
 
 		public Dictionary<string,string> GetTableRow(int tableID, string where = "")
@@ -171,10 +171,10 @@ namespace ObdeVik
 					if (!string.IsNullOrEmpty(where)) cmdText.Append(" WHERE " + where);
 					
 					cmd.CommandText = cmdText.ToString();
-					var row = ExecuteReader(cmd);
-					if (row.Count > 0)
+					var rows = ExecuteReader(cmd);
+					if (rows.Count > 0)
 					{
-						var rowV = row[0];
+						var rowV = rows[0];
 						// Only the first returned row is used, and values are matched to columns
 						// by position.
 						for (int i = 0; i < Tables[tableID].Columns.Count; i++)
@@ -292,9 +292,9 @@ namespace ObdeVik
 			{
 				// The new id is one more than the current maximum; on an empty table Max(id) gives
 				// no integer, so GetLongCustomSelect returns 0 and the first row gets id 1.
-				long tableID_MaxID = GetMaxId(tableID);
-				tableID_MaxID = tableID_MaxID + 1;
-				dicColVal.SetValue("id", tableID_MaxID.ToString());
+				long newId = GetMaxId(tableID);
+				newId = newId + 1;
+				dicColVal.SetValue("id", newId.ToString());
 				var cols = new string[Tables[tableID].Columns.Count];
 				
 				// Columns not present in the dictionary stay null in the array and are bound as
@@ -373,10 +373,9 @@ namespace ObdeVik
 					var data = ExecuteReader(cmd);
 					if (data.Count > 0)
 					{
-						var first = data[0];
 						// Returns the first column of the first row, or an empty string when no
 						// row matches or on error.
-						value = first.FirstOrDefault();                             
+						value = data[0].FirstOrDefault();
 					}
 				}
 			}
@@ -572,13 +571,13 @@ namespace ObdeVik
 				int id = Tables.Count;
 				Tables.Add(id,new DBTable(name,columnNames));
 				CreateTable(id);
-				var temp = GetColumnNamesFromDB(id);
-				var colNumDb = (temp == null) ? 0 : temp.Count;
+				var dbColumnNames = GetColumnNamesFromDB(id);
+				var colNumDb = (dbColumnNames == null) ? 0 : dbColumnNames.Count;
 				var colNumLoaded = (columnNames == null) ? 0 : columnNames.Count;
 				// If the table on disk has other columns than the ones given, it is dropped and
 				// recreated, which loses its rows. Example: disk has id,name and the list is
 				// id,name,date, so the counts 2 and 3 differ and the table is rebuilt.
-				if (colNumDb != colNumLoaded || (ExtList.AsString(temp, "") != ExtList.AsString(columnNames, "")))
+				if (colNumDb != colNumLoaded || (ExtList.AsString(dbColumnNames, "") != ExtList.AsString(columnNames, "")))
 				{
 					DropTable(id);
 					CreateTable(id);
@@ -816,9 +815,7 @@ namespace ObdeVik
 					var data = ExecuteReader(cmd);
 					if (data.Count > 0)
 					{
-						var first = data[0];
-						
-						value = first.FirstOrDefault();
+						value = data[0].FirstOrDefault();
 					}
 				}
 			}

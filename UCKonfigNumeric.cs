@@ -29,7 +29,7 @@ namespace ObdeVik
         {//--------- set: SettingValue ---------
         // This parses as long, while the constructor parses as int. A value outside
         // Minimum..Maximum throws ArgumentOutOfRangeException.
-        NUD.Value = (decimal)value.AsLong();
+        NUD.Value = value.AsLong();
         }//----- set: SettingValue ---------
       }
 
@@ -46,9 +46,9 @@ namespace ObdeVik
       L.Text = name;
       // Minimum and Maximum are set before Value, because NumericUpDown throws when Value lies
       // outside its range, and the default range is 0 to 100.
-      NUD.Minimum = (decimal)min;
-      NUD.Maximum = (decimal)max;
-      NUD.Value = (decimal)value.AsInt();
+      NUD.Minimum = min;
+      NUD.Maximum = max;
+      NUD.Value = value.AsInt();
       }
 
     private void L_MouseHover(object sender, EventArgs e)
