@@ -228,8 +228,8 @@ namespace ObdeVik
                 string[] def = new string[Setting.COLUMNS_PASS.Count];
                 for (int i = 0; i < def.Length; i++) { def[i] = ""; }
                 // The password table gets a single default row in which every column is empty
-                // except the first, which is set to "0".
-                def[0] = "0";
+                // except id, which is set to "0".
+                def[(int)colPass.id] = "0";
                 db.AddDefaultRow((int)tables.Password, def);
 
                 Main.dMeterDB.Add(meterId, db);
@@ -350,8 +350,7 @@ namespace ObdeVik
                     // The lookup has to run before KeyAnzahl is written into the same dictionary,
                     // so the key is built from the content that was counted during the search
                     // above.
-                    int anzahl = dicRedundant[dic.AsString("")];
-                    string anzahlS = anzahl.ToString();
+                    string anzahlS = dicRedundant[dic.AsString("")].ToString();
                     dic.SetValue(Main.parser.KeyAnzahl, anzahlS);
                     string ts = dic.GetValue(Main.parser.KeyTimestamp);
                     string data = dic.GetValue(Main.parser.KeyData);
@@ -848,8 +847,7 @@ namespace ObdeVik
         {
             if (Main.parser != null)
             {
-                string data = "";
-                data = ExtString.ShowDialog(data, "Daten Kommunikation eintragen (readable ASCII)", true, false);
+                string data = ExtString.ShowDialog("", "Daten Kommunikation eintragen (readable ASCII)", true, false);
                 // The typed text is stored both as readable input and as raw bytes, then handled
                 // by the normal response path.
                 Main.parser.In = data;
@@ -935,11 +933,11 @@ namespace ObdeVik
                 // grid passed as sender is used instead.
                 if (dgv == null && sender != null) { try { dgv = (DataGridView)sender; } catch { return; } }
 
-                // Each selected cell triggers a delete for the id in column 0 of its row. Several
-                // cells in one row repeat the same delete.
+                // Each selected cell triggers a delete for the id of its row. Several cells in one
+                // row repeat the same delete.
                 foreach (DataGridViewCell dgvc in dgv.SelectedCells)
                 {
-                    if(dgvc.RowIndex >= 0) { DeleteMeterTableLine(((UIview)c).tableType, dgv.GetVal(0, dgvc.RowIndex)); }                 
+                    if(dgvc.RowIndex >= 0) { DeleteMeterTableLine(((UIview)c).tableType, dgv.GetVal((int)colProfile.id, dgvc.RowIndex)); }                 
                 }
                 if (hasDB) { Main.dMeterDB[CB_MeterId.Text].EndTransaction(); }
             }

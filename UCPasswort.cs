@@ -71,16 +71,16 @@ namespace ObdeVik
             Main.ui.CheckCreateMeterDB();
             var dic = base.LoadFromDB(meterExists);
 
-            string[] v = null;
+            string[] row = null;
             // With no row 0, all fields stay empty, so a later save writes empty encoded values.
-            if (dic != null && dic.TryGetValue(0, out v))
+            if (dic != null && dic.TryGetValue(0, out row))
             {
                 // Customers never get the two passwords decoded into the boxes; they are blanked
                 // and disabled, and only the PIN is shown.
                 if (Main.rolle.currentUser != Benutzer.Kunde)
                 {
-                    TB_Pass1.Text = cAES.Decode(v.GetValue(1).ToString());
-                    TB_Pass2.Text = cAES.Decode(v.GetValue(2).ToString());
+                    TB_Pass1.Text = cAES.Decode(row.GetValue((int)colPass.Passwort1).ToString());
+                    TB_Pass2.Text = cAES.Decode(row.GetValue((int)colPass.Passwort2).ToString());
                 }
                 else
                 {
@@ -89,9 +89,8 @@ namespace ObdeVik
                     TB_Pass1.Text = "";
                     TB_Pass2.Text = "";
                 }
-                // Index 3 of the row is the PIN, with 1 and 2 the passwords, in the column order
-                // of the row returned by the base class.
-                TB_Pin.Text = cAES.Decode(v.GetValue(3).ToString());
+                // The row returned by the base class is in colPass column order.
+                TB_Pin.Text = cAES.Decode(row.GetValue((int)colPass.PIN).ToString());
             }
             else
             {

@@ -15,7 +15,7 @@ namespace ObdeVik
         private List<string> lCheckedColumns = new List<string>();
         private List<Dictionary<string, string>> cachedRequest = null;
 
-        #region blub
+        #region Konstruktor
 
         public UCProfile(tables table) : base(table, false)
         {
@@ -56,34 +56,32 @@ namespace ObdeVik
 
             dataTable.AddColumnsFromList(lColumns);
             dataTable.SetAllColumnsReadOnly(true);
-            // Column 0 holds the row id. Typed as long so it sorts by number; as text, 10 would
-            // come before 9.
-            dataTable.Columns[0].DataType = typeof(long);
-            // Column 5 is the remark column and stays editable. DGV_CellEndEdit saves edits made
-            // to it.
-            dataTable.Columns[5].ReadOnly = false;
+            // The id column is typed as long so it sorts by number; as text, 10 would come before 9.
+            dataTable.Columns[(int)colProfile.id].DataType = typeof(long);
+            // Info is the remark column and stays editable. DGV_CellEndEdit saves edits made to it.
+            dataTable.Columns[(int)colProfile.Info].ReadOnly = false;
 
             DGV.DataSource = null;
             DGV.Rows.Clear();
             DGV.Columns.Clear();
             DGV.DataSource = dataTable;
 
-            DGV.Columns[0].Width = 40;
+            DGV.Columns[(int)colProfile.id].Width = 40;
             if (tableType == tables.P01)
             {
-                DGV.Columns[2].Width = 170;
-                DGV.Columns[4].Width = 540;
+                DGV.Columns[(int)colProfile.Datum].Width = 170;
+                DGV.Columns[(int)colProfile.Daten].Width = 540;
             }
             else
             {
-                DGV.Columns[2].Width = 150;
-                DGV.Columns[4].Width = 560;
+                DGV.Columns[(int)colProfile.Datum].Width = 150;
+                DGV.Columns[(int)colProfile.Daten].Width = 560;
             }
 
-            DGV.Columns[1].Width = 130;
-            DGV.Columns[3].Width = 95;
-            DGV.Columns[5].Width = 175;
-            DGV.Columns[6].Width = 80;
+            DGV.Columns[(int)colProfile.Zeitstempel].Width = 130;
+            DGV.Columns[(int)colProfile.Status].Width = 95;
+            DGV.Columns[(int)colProfile.Info].Width = 175;
+            DGV.Columns[(int)colProfile.Anzahl].Width = 80;
            
             DGV.ColumnHeadersDefaultCellStyle.Font = new Font("Segoe UI Semibold", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
         }
@@ -135,23 +133,22 @@ namespace ObdeVik
         {
             Main.ui.Job = "Verarbeite Profil Daten...";
 
-            var dic = Main.parser.ParseData(input);
+            var records = Main.parser.ParseData(input);
 
             // An empty result ends here and hands the raw telegram to the retry check. Meter data
             // is not saved.
-            if (dic.Count == 0)
+            if (records.Count == 0)
             {
                 Main.ui.Job = "Keine brauchbaren Daten in der Ausgabe";
                 Main.ui.DoRetryCheck(input);
-                return dic;
+                return records;
             }
 
-            var verifyDepth = dic.Count;
-            bool columnsEqualedLoaded = false;
+            bool tableReloaded = false;
             // Only the first parsed record is compared with the table width. A different count
             // rebuilds the table, keeps the visible columns and reloads the stored rows. Then the
             // checked list is not rebuilt below.
-            if (verifyDepth > 0 && dataTable.Columns.Count != dic[0].Count)
+            if (records.Count > 0 && dataTable.Columns.Count != records[0].Count)
             {
                 lCheckedColumns = DGV.GetListOfVisibleColumns();
                 InitProfileDataTable();
@@ -159,7 +156,7 @@ namespace ObdeVik
                 // Cleared so the reload that follows is not treated as the meter already loaded.
                 lastMeterId = null;
                 LoadFromDB(Main.dMeterDB.ContainsKey(Main.ui.CB_MeterId.Text));
-                columnsEqualedLoaded = true;
+                tableReloaded = true;
             }
 
             CheckAndUpdateSelectedMeter(Main.parser.dicIdentification);
@@ -175,30 +172,30 @@ namespace ObdeVik
             if (Main.parser.lastSequenceId == Parser1107.Sequences.DELETEMONVALUES || Main.parser.lastSequenceId == Parser1107.Sequences.RESETMONVALUES)
             {
                 Main.ui.Job = "";
-                return dic;
+                return records;
             }
-            if(!columnsEqualedLoaded)
+            if(!tableReloaded)
             {
                 InitCLB(true);
-                foreach (var item in dic)
+                foreach (var item in records)
                 {
                     CLB.AppendFromDictionary(item);
                 }
             }
 
             //Present Profil values
-            var d = Main.ui.SaveMeterData(tableType, dic);
+            var d = Main.ui.SaveMeterData(tableType, records);
             
-            cachedRequest = dic;
+            cachedRequest = records;
             UpdateFFAusgabe(d);
             dataTable.AddFromListDictionary(d);
             // Newest first by timestamp. This sort raises DGV.Sorted, which runs MarkRequested
             // over the rows just read, so cachedRequest must be set before it.
-            DGV.Sort(DGV.Columns[1], ListSortDirection.Descending);
+            DGV.Sort(DGV.Columns[(int)colProfile.Zeitstempel], ListSortDirection.Descending);
             DGV.RefreshScroll();
 
             Main.ui.SetCounts(DGV);
-            return dic;
+            return records;
         }
 
         #endregion
@@ -225,7 +222,7 @@ namespace ObdeVik
 
                 // The query reads the whole table. The table name comes from the enum and not from
                 // user input.
-                customDBrequest = $"SELECT * FROM {(tables)tableType}";
+                customDBrequest = $"SELECT * FROM {tableType}";
             }
 
             // Rebuilt before the base load so rows from a previous meter or table are not kept.
@@ -266,13 +263,13 @@ namespace ObdeVik
         {
             string time;
             string col = Enum.GetName(typeof(colProfile), colProfile.Zeitstempel);
-            int tCol = 1;
+            int tCol = (int)colProfile.Zeitstempel;
 
             int count = dataTable.Rows.Count;
             int selIdx = 0;
 
-            long tVal = 0, vMin = 0, vMax = long.MaxValue;
-            DateTime v1 = DateTime.MinValue, v2 = DateTime.MaxValue;
+            long tVal = 0, newest = 0, oldest = long.MaxValue;
+            DateTime newestDate = DateTime.MinValue, oldestDate = DateTime.MaxValue;
 
             try
             {                
@@ -280,24 +277,24 @@ namespace ObdeVik
                 {
                     time = item.GetValue(col);
 
-                    // A timestamp that cannot be parsed gives 0, which never raises vMin.
+                    // A timestamp that cannot be parsed gives 0, which never raises newest.
                     long.TryParse(time, out tVal);
 
                     for (int i = 0; i < count; i++)
                     {
                         if (DGV[tCol, i].Value.ToString().Equals(time))
                         {
-                            DGV[0, i].Style.Font = new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold);
+                            DGV[(int)colProfile.id, i].Style.Font = new Font(FontFamily.GenericSansSerif, 9, FontStyle.Bold);
 
-                            if (tVal < vMax)
+                            if (tVal < oldest)
                             {
-                                v2 = DGV[2, i].Value.ToString().IsoDateStringToDateTime();
-                                vMax = tVal;
+                                oldestDate = DGV[(int)colProfile.Datum, i].Value.ToString().IsoDateStringToDateTime();
+                                oldest = tVal;
                             }
-                            if (tVal > vMin)
+                            if (tVal > newest)
                             {
-                                v1 = DGV[2, i].Value.ToString().IsoDateStringToDateTime();
-                                vMin = tVal;
+                                newestDate = DGV[(int)colProfile.Datum, i].Value.ToString().IsoDateStringToDateTime();
+                                newest = tVal;
                                 selIdx = i;
                             }
                         }
@@ -318,11 +315,11 @@ namespace ObdeVik
             {
                 // Only an empty remark is filled, so a remark the user has saved is not
                 // overwritten on a later sort.
-                bool remarkEmpty = (DGV[5, selIdx].Value == null) || (DGV[5, selIdx].Value.ToString() == "");
-                if ((v2 != DateTime.MaxValue) && remarkEmpty)
-                    DGV[5, selIdx].Value = "Zeitraum=" + v1.Subtract(v2).TotalDays + "Tag(e)";
-                else if ((v2 == DateTime.MaxValue) && remarkEmpty)
-                    DGV[5, selIdx].Value = "Zeitraum=0 Tage";
+                bool remarkEmpty = (DGV[(int)colProfile.Info, selIdx].Value == null) || (DGV[(int)colProfile.Info, selIdx].Value.ToString() == "");
+                if ((oldestDate != DateTime.MaxValue) && remarkEmpty)
+                    DGV[(int)colProfile.Info, selIdx].Value = "Zeitraum=" + newestDate.Subtract(oldestDate).TotalDays + "Tag(e)";
+                else if ((oldestDate == DateTime.MaxValue) && remarkEmpty)
+                    DGV[(int)colProfile.Info, selIdx].Value = "Zeitraum=0 Tage";
             }
         }
 
@@ -373,8 +370,7 @@ namespace ObdeVik
                         }
                         catch { }
                     }
-                    string value = GetDictionaryFromData(data).GetValue(name);
-                    row.SetField(name, value);
+                    row.SetField(name, GetDictionaryFromData(data).GetValue(name));
                     //https://msdn.microsoft.com/en-us/library/bb300673.aspx
                 }
             }
@@ -417,7 +413,7 @@ namespace ObdeVik
                     string[] line = dic[id];
                     // Changes the string array in place, so the caller's dictionary sees the new
                     // value.
-                    line[3] = Main.parser.GetFFRegisterValueFromLine(line[4]);
+                    line[(int)colProfile.Status] = Main.parser.GetFFRegisterValueFromLine(line[(int)colProfile.Daten]);
                 }
             }
         }
@@ -446,15 +442,13 @@ namespace ObdeVik
                     if (tableType == tables.P01)
                     {
                         var row = dataTable.Rows[0];
-                        var dic = Main.parser.ParseData(row.Field<string>(4));
-                        CLB.AppendFromDictionary(dic.FirstOrDefault());
+                        CLB.AppendFromDictionary(Main.parser.ParseData(row.Field<string>((int)colProfile.Daten)).FirstOrDefault());
                     }
                     else
                     {
                         foreach (DataRow row in dataTable.Rows)
                         {
-                            var dic = Main.parser.ProfileLineToDictionary(row.Field<string>(4));
-                            CLB.AppendFromDictionary(dic);
+                            CLB.AppendFromDictionary(Main.parser.ProfileLineToDictionary(row.Field<string>((int)colProfile.Daten)));
                         }
                     }
                     
@@ -520,13 +514,13 @@ namespace ObdeVik
 
         private void DGV_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 5 && System.Windows.Forms.DialogResult.Yes == MessageBox.Show("Bemerkung speichern?", "Bitte Bestätigen", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+            if (e.ColumnIndex == (int)colProfile.Info && System.Windows.Forms.DialogResult.Yes == MessageBox.Show("Bemerkung speichern?", "Bitte Bestätigen", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
                 Main.ui.Job = "Speichere Bemerkung...";
                 var cellVal = DGV[e.ColumnIndex, e.RowIndex].Value.ToString();
                 long lID = 0;
                 // An id that cannot be parsed becomes 0, and the update then targets id=0.
-                long.TryParse(DGV.GetVal(0, e.RowIndex), out lID);
+                long.TryParse(DGV.GetVal((int)colProfile.id, e.RowIndex), out lID);
                 
                 Main.ui.UpdateMeter(tableType, e.ColumnIndex, cellVal, $"id={lID.ToString()}", false);
                 Main.ui.Job = "";
