@@ -176,7 +176,7 @@ namespace ObdeVik
                 var hexLastLineBytes = ExtString.SubstringFrom(HEX.Lines[HEX.Lines.Count() - 1], " ", true).Trim().HexStringToBytes();
 
                 //Teilstrings nach Startzeichen suchen
-                if (hexLastLineBytes.Contains<byte>((byte)1) || hexLastLineBytes.Contains<byte>((byte)2))
+                if (hexLastLineBytes.Contains((byte)1) || hexLastLineBytes.Contains((byte)2))
                 {
                     // Skips leading bytes until the first 0x01 or 0x02 start byte, so the slice
                     // begins at that start byte.
@@ -186,7 +186,7 @@ namespace ObdeVik
                     hexLastLineBytes = hexLastLineBytes.SubBytes(count);
 
                     //Teilstrings nach Endzeichen suchen
-                    if (hexLastLineBytes.Contains<byte>((byte)3) || hexLastLineBytes.Contains<byte>((byte)4))
+                    if (hexLastLineBytes.Contains((byte)3) || hexLastLineBytes.Contains((byte)4))
                     {
                         count = 0;
                         foreach (byte b in hexLastLineBytes)
@@ -223,18 +223,18 @@ namespace ObdeVik
             HEX.SelectionColor = Color.Blue;
             RTB.SelectionColor = Color.Blue;
 
-            var sasc = "";
             var shex = "";
+            var sasc = "";
 
             //HEX Vorbereitung
-            sasc = (!LastLineIsEmpty(HEX) ? Environment.NewLine : "") + GetTime() + "  " + command.AsHex(true) + Environment.NewLine;
+            shex = (!LastLineIsEmpty(HEX) ? Environment.NewLine : "") + GetTime() + "  " + command.AsHex(true) + Environment.NewLine;
             //ASC Vorbereitung
-            shex = (!LastLineIsEmpty(RTB) ? Environment.NewLine : "") + readable + Environment.NewLine;
+            sasc = (!LastLineIsEmpty(RTB) ? Environment.NewLine : "") + readable + Environment.NewLine;
 
             // Checks the line already in HEX (the last received block) before the new send line
             // starts a new line.
             CheckBCC();
-            LogSerial(shex, sasc);
+            LogSerial(sasc, shex);
         }
 
         /// <summary>
@@ -248,19 +248,19 @@ namespace ObdeVik
             HEX.SelectionColor = Color.Red;
             RTB.SelectionColor = Color.Red;
 
-            var sasc = "";
             var shex = "";
+            var sasc = "";
 
             //HEX Vorbereitung
-            sasc += (LastLineIsEmpty(HEX) ? GetTime() + "  " : "");
-            sasc += ExtString.AsBytes1252(raw).AsHex(true);
+            shex += (LastLineIsEmpty(HEX) ? GetTime() + "  " : "");
+            shex += ExtString.AsBytes1252(raw).AsHex(true);
 
             //ASC Vorbereitung
-            shex = Transmission.TranslateToReadableASCII(raw);
+            sasc = Transmission.TranslateToReadableASCII(raw);
             // Splits readable output after each line feed so every received line starts a new row.
-            shex = shex.Replace("<LF>", "<LF>" + Environment.NewLine);
+            sasc = sasc.Replace("<LF>", "<LF>" + Environment.NewLine);
 
-            LogSerial(shex, sasc);
+            LogSerial(sasc, shex);
         }
 
         #region RTB - Syncronisation
