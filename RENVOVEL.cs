@@ -91,11 +91,10 @@ namespace ObdeVik
             this.Hex_Sequence += ASN1.Encode(this.WeekName, ASN1.Typ.octet);
 
             // Wrap encoded profile parameters into a sequence
-            int value = this.Hex_Sequence.Length/2;
             // The length is cast to a single byte, so this short-form header only holds for
             // content up to 127 bytes; 0x30 is the SEQUENCE tag. Example: three parts totalling 24
             // bytes (48 hex chars) give the header "3018".
-            this.Hex_Sequence = "30" + ExtByte.AsHex2((byte)value) + this.Hex_Sequence;
+            this.Hex_Sequence = "30" + ExtByte.AsHex2((byte)(this.Hex_Sequence.Length / 2)) + this.Hex_Sequence;
 
             return this.Hex_Sequence;
         }
@@ -225,8 +224,7 @@ namespace ObdeVik
             this.Hex_Sequence += ASN1.Encode(this.Sunday.ToString(), ASN1.Typ.integer);
 
             // Wrap encoded profile parameters into a sequence
-            int value = this.Hex_Sequence.Length / 2;
-            this.Hex_Sequence = "30" + ExtByte.AsHex2((byte)value) + this.Hex_Sequence;
+            this.Hex_Sequence = "30" + ExtByte.AsHex2((byte)(this.Hex_Sequence.Length / 2)) + this.Hex_Sequence;
 
             return this.Hex_Sequence;
         }
@@ -311,8 +309,7 @@ namespace ObdeVik
             this.Hex_Sequence += ASN1.Encode(this.TarifSelection.ToString(), ASN1.Typ.integer);
             
             // Wrap encoded profile parameters into a sequence
-            int value = this.Hex_Sequence.Length / 2;
-            this.Hex_Sequence = "30" + ExtByte.AsHex2((byte)value) + this.Hex_Sequence;
+            this.Hex_Sequence = "30" + ExtByte.AsHex2((byte)(this.Hex_Sequence.Length / 2)) + this.Hex_Sequence;
 
 
             return this.Hex_Sequence;
@@ -363,28 +360,28 @@ namespace ObdeVik
             this.isValid                        = false;
 
             Dictionary<int, string> dayparts    = ASN1.GetSets(input);
-            string d1                           = (dayparts.Count > 0) ? (dayparts[0]) : "";
-            string d2                           = (dayparts.Count > 1) ? (dayparts[1]) : "";
+            string dayIdElement                 = (dayparts.Count > 0) ? (dayparts[0]) : "";
+            string setOfActions                 = (dayparts.Count > 1) ? (dayparts[1]) : "";
             // With more than two parts, the action list came back split into pieces. The pieces
             // are joined again, and those starting with "00" (end-of-contents markers) are
             // dropped.
             if(dayparts.Count > 2)
             {
-                d2 = "";
+                setOfActions = "";
                 for (int z = 1; z < dayparts.Count; z++)
                 {
                     // Parts beginning with "00" are end-of-contents markers, not actions.
                     if(!dayparts[z].StartsWith("00"))
-                    d2 += dayparts[z];
+                    setOfActions += dayparts[z];
                 }
             }
 
-            Dictionary<int, string> d1parts     = ASN1.GetHEXSimple(d1);
+            Dictionary<int, string> dayIdParts  = ASN1.GetHEXSimple(dayIdElement);
             // Without a day id part, isValid stays false and DaySchedule stays null, because this
             // constructor never creates the list before this point.
-            if (d1parts.Count == 0) return;
+            if (dayIdParts.Count == 0) return;
 
-            this.HexDayID                       = d1parts[0];
+            this.HexDayID                       = dayIdParts[0];
             this.DayID                          = ASN1.DecodeNumber(this.HexDayID);
 
             Dictionary<int, string> daySchedules;
@@ -394,11 +391,11 @@ namespace ObdeVik
                 // since they may have been cut away when the sets were split.
                 if (input.EndsWith("00000000"))
                 {
-                    daySchedules = ASN1.GetListOfSequences(d2 + "00000000");
+                    daySchedules = ASN1.GetListOfSequences(setOfActions + "00000000");
                 }
                 else
                 {
-                    daySchedules = ASN1.GetListOfSequences(d2);
+                    daySchedules = ASN1.GetListOfSequences(setOfActions);
                 }
             this.DaySchedule = new List<cDayProfileAction>();
             foreach (int key in daySchedules.Keys)
@@ -419,12 +416,12 @@ namespace ObdeVik
         public bool CheckValid()
         {
             bool isValid = true;
-            var duplicateKeys = new Dictionary<string, string>();
+            var startTimes = new Dictionary<string, string>();
             foreach(cDayProfileAction dpa in DaySchedule)
             {
                 try
                 {
-                    duplicateKeys.Add(dpa.StartTime1107, "");
+                    startTimes.Add(dpa.StartTime1107, "");
                 }
                 catch
                 {
@@ -759,10 +756,9 @@ namespace ObdeVik
                 {
                     cDayProfileAction dp_action = new cDayProfileAction();
                     dp_action.LogicalName = l_Control.TB.Text;          // naming of the script
-                    // The 6 and 13 passed to Time1107 are kept as they stand; the result string is
-                    // stored and later encoded as ASN1.Typ.time.
-                    Time1107 time1107 = new Time1107(um.DTP.Value, 6, true);
-                    dp_action.StartTime1107 = time1107.Value;
+                    // Length 6 gives the switch time as "HHmmss"; the string is later encoded as
+                    // ASN1.Typ.time.
+                    dp_action.StartTime1107 = new Time1107(um.DTP.Value, 6, true).Value;
                     // Any selection other than "T1", including empty text, maps to tariff 2.
                     dp_action.TarifSelection = (um.CB.Text == "T1") ? 1 : 2;
                     dp.DaySchedule.Add(dp_action);
@@ -846,8 +842,7 @@ namespace ObdeVik
             {
                 cSeason s   = new cSeason();
                 s.SeasonName = l_Control.TB.Text;
-                Time1107 time1107 = new Time1107(l_Control.DTP.Value, 13, false);
-                s.DatetimeStart = time1107.Value;
+                s.DatetimeStart = new Time1107(l_Control.DTP.Value, 13, false).Value;
                 s.WeekName = l_Control.CB.Text;
                 s.isValid = s.CheckValid();
                 if (isPassive)
@@ -951,10 +946,9 @@ namespace ObdeVik
             this.Hex_Sequence += ASN1.Encode(this.DayID.ToString(), ASN1.Typ.integer);
 
             // Wrap encoded profile parameters into a sequence
-            int value = this.Hex_Sequence.Length / 2;
             // This has the same one-byte length limit as the other short-form sequences: at most
             // 127 bytes of content.
-            this.Hex_Sequence = "30" + ExtByte.AsHex2((byte)value) + this.Hex_Sequence;
+            this.Hex_Sequence = "30" + ExtByte.AsHex2((byte)(this.Hex_Sequence.Length / 2)) + this.Hex_Sequence;
             return this.Hex_Sequence;
         }
 
@@ -1011,8 +1005,8 @@ namespace ObdeVik
 
             string setOfSpecialDays = scalparts[1];
 
-            Dictionary<int, string> certainScalparts = ASN1.GetHEXSimple(scalparts[0]);
-            this.HexLogicalName         = (certainScalparts.Count > 0) ? (certainScalparts[0]) : ("");
+            Dictionary<int, string> logicalNameParts = ASN1.GetHEXSimple(scalparts[0]);
+            this.HexLogicalName         = (logicalNameParts.Count > 0) ? (logicalNameParts[0]) : ("");
             
             this.LogicalName            = ASN1.DecodeOctetString(this.HexLogicalName);
             
@@ -1170,8 +1164,7 @@ namespace ObdeVik
                 // and they only stay unique while entries are only appended.
                 entry.Index                 = this.SpecialDayCalendar.Entries.Count;
                 entry.DayID                 = l_Control.GetDayId();
-                Time1107 time1107 = new Time1107(l_Control.DTP.Value, 11, false);
-                entry.SpecialDayDate        = time1107.Value;
+                entry.SpecialDayDate        = new Time1107(l_Control.DTP.Value, 11, false).Value;
                 // An invalid entry is still stored, and only the returned value reports it.
                 entry.isValid               = entry.CheckValid();
                 this.SpecialDayCalendar.Entries.Add(entry);

@@ -73,15 +73,15 @@ namespace ObdeVik
 		{
 			// Hidden while the child is docked so the panel lays out once instead of flickering.
 			P_Body.Visible = false;
-			UCUmschaltpunkt ucCopy = new UCUmschaltpunkt(this, isPassive);
-			ucCopy.DoubleBufferRecursive(true);
+			UCUmschaltpunkt umschaltpunkt = new UCUmschaltpunkt(this, isPassive);
+			umschaltpunkt.DoubleBufferRecursive(true);
 			// Docking to Top stacks each new point above the earlier ones, so the newest sits
 			// first in Controls order.
-			ucCopy.Dock = System.Windows.Forms.DockStyle.Top;
-			P_Body.Controls.Add(ucCopy);
+			umschaltpunkt.Dock = System.Windows.Forms.DockStyle.Top;
+			P_Body.Controls.Add(umschaltpunkt);
 			P_Body.AutoScroll = true;
 			P_Body.Visible = true;
-			return ucCopy;
+			return umschaltpunkt;
 		}
 
 		void B_AddUmschaltpunkt_Click(object sender, EventArgs e)

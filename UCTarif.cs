@@ -68,10 +68,10 @@ namespace ObdeVik
             ExtControl.DoubleBufferRecursive(this, true);
             // Only the Techniker and Prüfstelle roles may edit the three tariff tabs; for every
             // other role the pages stay disabled.
-            Boolean isVisible = (Main.rolle.currentUser == Benutzer.Techniker || Main.rolle.currentUser == Benutzer.Prüfstelle);
-            TP_Active.Enabled = isVisible;
-            TP_Passive.Enabled = isVisible;
-            TP_Special.Enabled = isVisible;
+            Boolean canEdit = (Main.rolle.currentUser == Benutzer.Techniker || Main.rolle.currentUser == Benutzer.Prüfstelle);
+            TP_Active.Enabled = canEdit;
+            TP_Passive.Enabled = canEdit;
+            TP_Special.Enabled = canEdit;
         }
         #endregion
 
@@ -196,10 +196,9 @@ namespace ObdeVik
                 {
                     return;
                 }
-                var content = FileIO.ReadAsString1252(filepath);
                 // The file content is the same hex sequence that a meter read delivers, so it goes
                 // through the same decoding path.
-                TarifProgramFromHexSequence(content);
+                TarifProgramFromHexSequence(FileIO.ReadAsString1252(filepath));
             }
         }
 
@@ -363,13 +362,11 @@ namespace ObdeVik
             // unchecked picker via the MinValue test in TarifProgramFromHexSequence.
             if (DTP_PassiveActivation.Checked)
             {
-                Time1107 c = new Time1107(DTP_PassiveActivation.Value, 13, false);
-                tarifProgramObj.ActivityCalendar.ActivatePassiveCalendarTime1107 = c.Value;
+                tarifProgramObj.ActivityCalendar.ActivatePassiveCalendarTime1107 = new Time1107(DTP_PassiveActivation.Value, 13, false).Value;
             }
             else
             {
-                Time1107 c = new Time1107(DateTime.MinValue, 13, false);
-                tarifProgramObj.ActivityCalendar.ActivatePassiveCalendarTime1107 = c.Value;
+                tarifProgramObj.ActivityCalendar.ActivatePassiveCalendarTime1107 = new Time1107(DateTime.MinValue, 13, false).Value;
             }
             // All seven conversions run before any result is checked, so one failing group does
             // not hide the others from the encoder.
@@ -561,8 +558,7 @@ namespace ObdeVik
                         UCUmschaltpunkt uu = tg.AddUmschaltpunkt();
                         // The second argument is true here, unlike the season and special day
                         // dates, because this field holds only a switch time.
-                        Time1107 cosemTime = new Time1107(da.StartTime1107, true);
-                        uu.DTP.Value = cosemTime.DTValue;
+                        uu.DTP.Value = new Time1107(da.StartTime1107, true).DTValue;
                         // TarifSelection 1 shows as T1; every other value shows as T2.
                         uu.CB.Text = da.TarifSelection == 1 ? "T1" : "T2";
                     }
@@ -632,8 +628,7 @@ namespace ObdeVik
                     s.AddComboboxElement(sp.WeekName);
                     s.CB.Text = sp.WeekName;
                 }
-                Time1107 cosemTime = new Time1107(sp.DatetimeStart, false);
-                s.DTP.Value = cosemTime.DTValue;
+                s.DTP.Value = new Time1107(sp.DatetimeStart, false).DTValue;
             }
         }
 
@@ -644,8 +639,6 @@ namespace ObdeVik
         {
             // A calendar without a special day list leaves the panel empty.
             if (SpecialDays == null) { return; }
-            List<UserControl> l = lSpecialprofile;
-            Panel p = P_SpecialBody;
 
             foreach (cSpecialDayEntry sd in SpecialDays)
             {
@@ -655,9 +648,8 @@ namespace ObdeVik
                 {
                     // The control is added before its fields are filled. An entry that fails later
                     // remains in the panel with partial values.
-                    UCSpecialprofil c = (UCSpecialprofil)this.AddUserControl(p, new UCSpecialprofil(this), l);
-                    Time1107 cosemTime = new Time1107(sd.SpecialDayDate, false);
-                    c.DTP.Value = cosemTime.DTValue;
+                    UCSpecialprofil c = (UCSpecialprofil)this.AddUserControl(P_SpecialBody, new UCSpecialprofil(this), lSpecialprofile);
+                    c.DTP.Value = new Time1107(sd.SpecialDayDate, false).DTValue;
                     // The same DayID is looked up in both the active and passive day profiles. A
                     // side without a match stays empty.
                     UCTagesprofil tAktiv = GetTageprofilById(sd.DayID, false);
@@ -759,9 +751,7 @@ namespace ObdeVik
             // colours the text red when it does not match.
             Boolean bReturn = true;
 
-            var sender_type = c.Tag != null ? c.Tag.ToString() : ""; //von welchem typ das steuerelement ist
             var sender_text = c.Text; //der derzeitige Text des steuerelements
-            var sender_name = c.Name; //der name des steuerelements
             var sender_ad = c.AccessibleDescription; //die sogenannte accessabilityDescription, in der die Format-string festgelegt werden
 
             switch (sender_ad)
