@@ -96,7 +96,7 @@ namespace ObdeVik
         #region Konstruktor
         private void InitDatabases()
         {
-            Job = "Initialisiere Datenbanken...";
+            Job = ConstName.TXT_INIT_DB;
             Setting.CreateConfig();
             CHB_UseDB.Checked = Main.config.Get("DB-USAGE").AsBool();
 
@@ -112,13 +112,13 @@ namespace ObdeVik
 
         private void InitParser()
         {
-            Job = "Initialisiere Parser...";
+            Job = ConstName.TXT_INIT_PARSER;
             Main.parser = new Parser1107(B_Debug);
         }
 
         private void InitUserControls()
         {
-            Job = "Initialisiere UI...";
+            Job = ConstName.TXT_INIT_UI;
             foreach (TabPage tp in TC.TabPages)
             {
                 // Clearing first lets this method be called again after a role change without
@@ -205,7 +205,7 @@ namespace ObdeVik
                 DeleteMeter(CB_MeterId.Text, CB_MeterId, true);
                 if (!CreateNewMeter(CB_MeterId.Text, CB_MeterId, true))
                 {
-                    MessageBox.Show("Datenbank oder Datenbanktabelle für Zählernummer=" + CB_MeterId.Text + " konnte nicht angelegt/abgefragt werden.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ConstName.TXT_DATABASE_FOR_METERNUMBER + CB_MeterId.Text + ConstName.TXT_ERROR_COULD_NOT_CREATE_OR_EXECUTE, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -239,7 +239,7 @@ namespace ObdeVik
             }
             else
             {
-                if (!silent) { MessageBox.Show("Erstellen nicht möglich. Es existiert bereits eine Datenbank für diese ZählerId.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information); }
+                if (!silent) { MessageBox.Show(ConstName.TXT_ERROR_DATABASE_ALREADY_EXISTS, "Info", MessageBoxButtons.OK, MessageBoxIcon.Information); }
                 return false;
             }
         }
@@ -257,7 +257,7 @@ namespace ObdeVik
             }
             else
             {
-                if (!silent) { MessageBox.Show("Löschen nicht möglich. Es wurde keine Datenbank für angegebene ZählerId gefunden.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information); }
+                if (!silent) { MessageBox.Show(ConstName.TXT_ERROR_DATABASE_MISSING, "Info", MessageBoxButtons.OK, MessageBoxIcon.Information); }
             }
         }
 
@@ -272,7 +272,7 @@ namespace ObdeVik
             }
             else
             {
-                if (!silent) { MessageBox.Show("Update nicht möglich. Es wurde keine Datenbank für angegebene ZählerId gefunden.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information); }
+                if (!silent) { MessageBox.Show(ConstName.TXT_ERROR_DATABASE_MISSING_ON_UPDATE, "Info", MessageBoxButtons.OK, MessageBoxIcon.Information); }
             }
         }
 
@@ -285,7 +285,7 @@ namespace ObdeVik
             }
             else
             {
-                MessageBox.Show("Löschen der Tabellenzeile nicht möglich. Es wurde keine Datenbank für angegebene ZählerId gefunden.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ConstName.TXT_ERROR_COULD_NOT_DELETE_METERTABLELINES, "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -313,7 +313,7 @@ namespace ObdeVik
             // With the database option off, nothing is stored and the whole input list is returned
             // as if every entry were new.
             if(!CHB_UseDB.Checked) { return l; }
-            Job = "Speichere Daten...";
+            Job = ConstName.TXT_SAVING_DATA;
             CreateNewMeter(CB_MeterId.Text, CB_MeterId, true);
             int countNew = 0;
             int countOld = 0;
@@ -405,7 +405,7 @@ namespace ObdeVik
 
         private void MenuSaveView_Click(object sender, EventArgs e)
         {
-            FileIO.SaveFile(ExtControl.ToStringCSV(TC.SelectedTab).AsBytes1252(), "csv", "CSV speichern");
+            FileIO.SaveFile(ExtControl.ToStringCSV(TC.SelectedTab).AsBytes1252(), "csv", ConstName.TXT_CSV_SAVE);
         }
 
         public void MenuComOptions_Click(object sender, EventArgs e)
@@ -773,7 +773,7 @@ namespace ObdeVik
                 {
                     if (DialogResult.OK == f.ShowDialog())
                     {
-                        Main.ui.Job = "Wiederhole letzte Abfrage mit anderem Passwort...";
+                        Main.ui.Job = ConstName.TXT_REPEAT_LAST_REQUEST;
                         Main.ui.retryPassword = f.GetRetryPassword(Main.ui.CB_MeterId.Text);
                         Main.parser.RetrySequence();
                         return true;
@@ -950,8 +950,8 @@ namespace ObdeVik
 
         private void MenuCMS_toxml_Click(object sender, EventArgs e)
         {
-            string xml = ((DataGridView)CMS.SourceControl).ToXML("Daten", "Datensatz", false);
-            XmlIO.ShowXml("XML Ansicht", xml, true);
+            string xml = ((DataGridView)CMS.SourceControl).ToXML(ConstName.TXT_DATA, ConstName.TXT_DATASET, false);
+            XmlIO.ShowXml(ConstName.TXT_XML_PREVIEW, xml, true);
         }
 
         public void CMSlimits(bool showAll)

@@ -118,7 +118,7 @@ namespace ObdeVik
         /// </summary>
         public void InitParamterView()
         {
-            Main.ui.Job = "Initialisiere UI...";
+            Main.ui.Job = ConstName.TXT_INIT_UI;
 
             this.B_ParamAdd.Visible = false;
             this.B_ParamRemove.Visible = false;
@@ -129,14 +129,14 @@ namespace ObdeVik
             this.CB.Items.Add("");
             this.CB.Text = "";
 
-            this.CB.Items.Add("Datum+Uhrzeit");
+            this.CB.Items.Add(ConstName.TXT_DATEANDTIME);
 
             // Users with the Ableser role get only the date and time choices, with no add or
             // remove buttons and no context menu. Compare also strips their grid down to date and
             // time rows.
             if (Main.rolle.currentUser != Benutzer.Ableser)
             {
-                this.CB.Items.Add("Alle");
+                this.CB.Items.Add(ConstName.TXT_ALL);
 
                 ExtComboBox.AddItemsFromList(CB, FEditParam.GetAllParameterNames());
                 this.B_ParamAdd.Visible = true;
@@ -163,7 +163,7 @@ namespace ObdeVik
             Dictionary<string, string> valueObis = this.GetObisParams();
             if (valueObis.Count > 0)
             {
-                Main.ui.Job = "Schreibe Parameter wird ausgeführt...";
+                Main.ui.Job = ConstName.TXT_WRITING_PARAMETER;
 
                 // Read-only codes are removed before sending, so they are never written even when
                 // they sit in the grid with a value.
@@ -195,7 +195,7 @@ namespace ObdeVik
             Dictionary<string, string> valueObis = this.GetObisParams();
             if (valueObis.Count > 0)
             {
-                Main.ui.Job = "Lese Parameter wird ausgeführt...";
+                Main.ui.Job = ConstName.TXT_READING_PARAMETER;
                 Main.parser.StartSequence(Parser1107.Sequences.READPARAM, valueObis);               
             }
             else
@@ -213,7 +213,7 @@ namespace ObdeVik
         /// <returns></returns>
         public override List<Dictionary<string, string>> RequestEnd(string input = "")
         {
-            Main.ui.Job = "Verarbeite Parameter Daten...";            
+            Main.ui.Job = ConstName.TXT_PROCESSING_PARAMETER;            
             List<Dictionary<string, string>> lData = Main.parser.ParseData(input, true);
 
             if (lData.Count > 0)
@@ -266,7 +266,7 @@ namespace ObdeVik
 
             // The count shown is taken from the first parsed dictionary only.
             int count = lData.Count > 0 ? lData[0].Count : 0;
-            Main.ui.Job = count + (count == 1 ? " Parameter Eintrag extrahiert" : " Parameter Einträge extrahiert") + " / bestätigt";
+            Main.ui.Job = count + (count == 1 ? ConstName.TXT_PARAMETER_EXTRACTED_1 : ConstName.TXT_PARAMETER_EXTRACTED) + " / bestätigt";
             Main.ui.SetCounts(DGV);
 
             // In endless mode every finished read starts the next one straight away. This checkbox
@@ -408,12 +408,12 @@ namespace ObdeVik
         /// <param name="e"></param>
         private void CB_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Main.ui.Job = "Parameter laden...";
+            Main.ui.Job = ConstName.TXT_LOAD_PARAMETER;
             this.DGV.Rows.Clear();
 
             // These names must match the items added in InitParamterView, otherwise no branch
             // fires and the grid stays empty.
-            if (CB.Text.Equals("Alle"))
+            if (CB.Text.Equals(ConstName.TXT_ALL))
             {
                 foreach (string key in FEditParam.dicParameter.Keys)
                 {
@@ -421,10 +421,10 @@ namespace ObdeVik
                     this.DGV.Rows[this.DGV.Rows.Count - 1].Cells[this.colParamName.Index].ToolTipText = FEditParam.GetTooltipByParameterName(key);
                 }
             }
-            else if (CB.Text.Equals("Datum+Uhrzeit"))
+            else if (CB.Text.Equals(ConstName.TXT_DATEANDTIME))
             {
-                this.AddParamByName("Datum");
-                this.AddParamByName("Uhrzeit");
+                this.AddParamByName(ConstName.TXT_DATE);
+                this.AddParamByName(ConstName.TXT_TIME);
             }
             else if (FEditParam.dicParameter.Keys.Contains(CB.Text))
             {
@@ -449,7 +449,7 @@ namespace ObdeVik
             if (e.RowIndex < 0)
                 return;
 
-            Main.ui.Job = "Parameter ändern...";            
+            Main.ui.Job = ConstName.TXT_CHANGE_PARAMETER;            
 
             string writeVal = ExtDataGridView.GetVal(DGV, colValueWrite.Index, e.RowIndex);
             string readVal = ExtDataGridView.GetVal(DGV, colValueRead.Index, e.RowIndex);

@@ -121,7 +121,7 @@ namespace ObdeVik
 
         public void Speichern()
         {
-            Main.ui.Job = "Passwort wird gespeichert...";
+            Main.ui.Job = ConstName.TXT_SAVE_PASSWORD;
             // Tag is updated before writing so a following P_Body_MouseClick restores the saved
             // values instead of the old ones.
             TB_Pass1.Tag = TB_Pass1.Text;

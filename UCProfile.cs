@@ -24,7 +24,7 @@ namespace ObdeVik
 
             dgv = DGV;
 
-            Main.ui.Job = "Initialisiere UI...";
+            Main.ui.Job = ConstName.TXT_INIT_UI;
 
             lColumns = Enum.GetNames(typeof(colProfile)).ToList();
             if (tableType == tables.P01)//Load
@@ -32,7 +32,7 @@ namespace ObdeVik
                 // IndexOf returns -1 when KeyStatus is not an enum name, and the assignment then
                 // throws.
                 int index = lColumns.IndexOf(Main.parser.KeyStatus);
-                lColumns[index] = "Fehlercode";
+                lColumns[index] = ConstName.TXT_FEHLERCODE;
             }
 
             // Both fields hold the same list object, so a change to one is seen through the other
@@ -102,7 +102,7 @@ namespace ObdeVik
             object to = Main.ui.CHB_To.Checked ? Main.ui.DTP_To : null;
             object table = tableType;
 
-            Main.ui.Job = $"Lese {Main.ui.L_Tab.Text} wird ausgeführt...";
+            Main.ui.Job = ConstName.TXT_READ + Main.ui.L_Tab.Text + ConstName.TXT_PROCESSING;
             Main.parser.StartProfileSequence(tableType, from, to, table);
         }
 
@@ -113,7 +113,7 @@ namespace ObdeVik
             // back on, since no sequence will finish.
             if (MessageBox.Show("Bitte bestätigen Sie den Löschvorgang.", "Bestätigen", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                Main.ui.Job = $"Monatsvorwerte löschen wird ausgeführt...";
+                Main.ui.Job = ConstName.TXT_DELETING_MONTLY_VALUES;
                 Main.parser.StartSequence(Parser1107.Sequences.DELETEMONVALUES);
             }
             else { Main.ui.EnDisableUI(true); }
@@ -121,7 +121,7 @@ namespace ObdeVik
 
         public override void ResetRequestBegin()
         {
-            Main.ui.Job = $"Manuelle Rückstellung wird ausgeführt...";
+            Main.ui.Job = ConstName.TXT_RESET_MONTLY_VALUES;
             Main.parser.StartSequence(Parser1107.Sequences.RESETMONVALUES);
         }
         #endregion
@@ -131,7 +131,7 @@ namespace ObdeVik
         /// <returns>Liste alle parsbaren Daten</returns>
         public override List<Dictionary<string, string>> RequestEnd(string input = "")
         {
-            Main.ui.Job = "Verarbeite Profil Daten...";
+            Main.ui.Job = ConstName.TXT_PROCESSING_PROFILE;
 
             var records = Main.parser.ParseData(input);
 
@@ -139,7 +139,7 @@ namespace ObdeVik
             // is not saved.
             if (records.Count == 0)
             {
-                Main.ui.Job = "Keine brauchbaren Daten in der Ausgabe";
+                Main.ui.Job = ConstName.TXT_NO_USEFUL_DATA;
                 Main.ui.DoRetryCheck(input);
                 return records;
             }
@@ -346,7 +346,7 @@ namespace ObdeVik
         /// <param name="visible"></param>
         private void ShowHideDataTableColumn(string name, bool visible)
         {
-            Main.ui.Job = "Ändere Spaltenkonfiguration...";
+            Main.ui.Job = ConstName.TXT_CHANGE_COLUMN_CONFIG;
             DGV.SuspendLayout();
 
             // A column not yet in the table is filled from each row's raw data. The visible flag
@@ -424,7 +424,7 @@ namespace ObdeVik
             {
                foreach(var item in l)
                 {
-                    item.SetValue("Fehlercode", Main.parser.GetFFRegisterValueFromLine(item.GetValue(Main.parser.KeyData)));
+                    item.SetValue(ConstName.TXT_FEHLERCODE, Main.parser.GetFFRegisterValueFromLine(item.GetValue(Main.parser.KeyData)));
                 }
             }
         }
@@ -514,9 +514,9 @@ namespace ObdeVik
 
         private void DGV_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == (int)colProfile.Info && System.Windows.Forms.DialogResult.Yes == MessageBox.Show("Bemerkung speichern?", "Bitte Bestätigen", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+            if (e.ColumnIndex == (int)colProfile.Info && System.Windows.Forms.DialogResult.Yes == MessageBox.Show(ConstName.TXT_NOTICE_SAVE, ConstName.TXT_CONFIRM, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
-                Main.ui.Job = "Speichere Bemerkung...";
+                Main.ui.Job = ConstName.TXT_SAVING_NOTICE;
                 var cellVal = DGV[e.ColumnIndex, e.RowIndex].Value.ToString();
                 long lID = 0;
                 // An id that cannot be parsed becomes 0, and the update then targets id=0.

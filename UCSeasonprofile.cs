@@ -20,7 +20,7 @@ namespace ObdeVik
             parent = _parent;
             isPassive = _isPassive;
             // Default name numbers seasons from one, e.g. one existing season profile gives "Saison2".
-            TB.Text = "Saison" + ((isPassive ? parent.CountPassiveSeasonprofile : parent.CountSeasonprofile) + 1);
+            TB.Text = ConstName.TXT_SEASON + ((isPassive ? parent.CountPassiveSeasonprofile : parent.CountSeasonprofile) + 1);
             DTP.Value = DateTime.Today;
 
             UpdateComboboxes();

@@ -54,7 +54,7 @@ namespace ObdeVik
 			TB.Text = isPassive ? "P" : "";
 			// Default name numbers from one: Id 0 gives "Tagesprofil1", or "PTagesprofil1" when
 			// passive.
-			TB.Text += "Tagesprofil" + (Id + 1);
+			TB.Text += ConstName.TXT_DAYPROFILE + (Id + 1);
 			this.components = new System.ComponentModel.Container();
 			this.timer = new Timer(this.components);
 			// Three seconds of no typing before the week selections pick up a rename.

@@ -78,7 +78,7 @@ namespace ObdeVik
         #region UserControl override methods
         public override void ReadRequestBegin()
         {
-            Main.ui.Job = "Lese Tarifprofil wird ausgeführt...";
+            Main.ui.Job = ConstName.TXT_READING_TARIFPROFILE;
             Main.parser.StartSequence(Parser1107.Sequences.READBLOCKWISE, TARIF_OBIS, null, null);
         }
 
@@ -109,7 +109,7 @@ namespace ObdeVik
                     return;
                 }
             }
-            Main.ui.Job = "Schreibe Tarifprofil wird ausgeführt...";
+            Main.ui.Job = ConstName.TXT_WRITING_TARIFPROFILE;
             // Must be set before StartSequence, so that RequestEnd routes the reply as a write
             // result.
             writingTarifSequence = true;
@@ -132,7 +132,7 @@ namespace ObdeVik
         /// </summary>
         public override List<Dictionary<string, string>> RequestEnd(string input = "")
         {
-            Main.ui.Job = "Verarbeite Daten...";
+            Main.ui.Job = ConstName.TXT_PROCESSING_DATA;
             // Here the result only sets the status text. Processing continues either way, and the
             // checks below decide what happens.
             CheckInputForFailure(input);
@@ -148,7 +148,7 @@ namespace ObdeVik
             string tarifAsString = Main.parser.TarifToString(input, out Main.parser.dicIdentification);
             if (string.IsNullOrEmpty(tarifAsString))
             {
-                Main.ui.Job = "Keine brauchbaren Daten in der Ausgabe";
+                Main.ui.Job = ConstName.TXT_NO_USEFUL_DATA;
                 return null;
             }
             // When a retry is pending, nothing is applied to the UI or saved.
@@ -190,7 +190,7 @@ namespace ObdeVik
             // dialog at all.
             if (Main.rolle.currentUser == Benutzer.Ableser || Main.rolle.currentUser == Benutzer.Techniker || Main.rolle.currentUser == Benutzer.Kunde)
             {
-                string filepath = FileIO.ChooseFile(FileIO.DIR_START, "*.txt", "TXT-Datei|*.txt", "TXT-Datei mit Tarifprogramm-Sequenz auswählen", null);
+                string filepath = FileIO.ChooseFile(FileIO.DIR_START, "*.txt", ConstName.TXT_TXT_FILTER, ConstName.TXT_TXT_CHOOSE_TARIF, null);
                 // A cancelled dialog returns an empty path and leaves the current UI as it is.
                 if (string.IsNullOrEmpty(filepath))
                 {
@@ -215,7 +215,7 @@ namespace ObdeVik
                     return;
                 }
 
-                FileIO.SaveFile(content.AsBytes1252(), "txt", "Tarifprogramm-Sequenz als TXT-Datei speichern", "");
+                FileIO.SaveFile(content.AsBytes1252(), "txt", ConstName.TXT_TXT_SAVE_TARIF, "");
             }
         }
         #endregion
@@ -288,7 +288,7 @@ namespace ObdeVik
             {
                 // The same failure gets a different text for a write and for a read, which is why
                 // writingTarifSequence must still be set when this runs.
-                Main.ui.Job = writingTarifSequence ? "Tarifprogramm wurde vom Zähler abgelehnt" : "Keine brauchbaren Daten in der Ausgabe";
+                Main.ui.Job = writingTarifSequence ? ConstName.TXT_TARIFPROGRAMM_REJECTED : ConstName.TXT_NO_USEFUL_DATA;
             }
             else
             {

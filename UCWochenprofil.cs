@@ -19,7 +19,7 @@ namespace ObdeVik
             parent = _parent;
             isPassive = _isPassive;
             // Default name numbers weeks from one, e.g. two existing week profiles give "Woche3".
-            TB_WeekName.Text = "Woche" + ((isPassive ? parent.CountPassiveWochenprofile : parent.CountWochenprofile) + 1);
+            TB_WeekName.Text = ConstName.TXT_WEEK + ((isPassive ? parent.CountPassiveWochenprofile : parent.CountWochenprofile) + 1);
 
             lComboboxes.Add(CB1);
             lComboboxes.Add(CB2);

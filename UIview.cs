@@ -97,7 +97,7 @@ namespace ObdeVik
             if (path == "") { return; }
 
             if (dataTable != null && dgv.DataSource == dataTable) { dataTable.FromCSV(path, true); }
-            else { dgv.FromFile(path, "Datensatz"); }
+            else { dgv.FromFile(path, ConstName.TXT_DATASET); }
             Main.ui.SetCounts(dgv);
         }
 
