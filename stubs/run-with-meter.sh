@@ -1,5 +1,5 @@
 #!/bin/sh
-# Stand-in for the meter behind the optical head: runs the program against the stand-in meter instead of a real one.
+# Part of the stand-in for the meter behind the optical head: runs the program against the stand-in meter instead of a real one.
 # socat makes a pseudo-terminal pair (/dev/ttyUSB0 for the program, /tmp/obdevik-meter for the stand-in), MeterStub
 # answers on its end, and the program runs with libptyserial.so preloaded so that SerialPort opens the pty.
 # It builds the two small stand-in libraries (serial line, User32); first: dotnet build ObdeVik.csproj;

@@ -404,10 +404,10 @@ namespace MeterStub
             return true;
         }
 
-        static KeyValuePair<DateTime, string> Record(string p, DateTime t, string status, string period, string[] registers, string[] values)
+        static KeyValuePair<DateTime, string> Record(string obis, DateTime t, string status, string period, string[] registers, string[] values)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append(p + "(" + Flag(t) + t.ToString("yyMMddHHmmss", Inv) + ")(" + status + ")(" + period + ")(" + registers.Length / 2 + ")");
+            sb.Append(obis + "(" + Flag(t) + t.ToString("yyMMddHHmmss", Inv) + ")(" + status + ")(" + period + ")(" + registers.Length / 2 + ")");
             foreach (string r in registers) sb.Append("(" + r + ")");
             sb.Append("\r\n");
             if (values != null) sb.Append(string.Concat(values.Select(v => "(" + v + ")")) + "\r\n");

@@ -244,7 +244,7 @@ namespace ObdeVik.Tests
             Answer<Form>(f =>
             {
                 f.ActiveControl.Text = path;
-                ((Button)f.AcceptButton).PerformClick();
+                f.AcceptButton.PerformClick();
             }, f => f.AcceptButton != null && f.ActiveControl is ComboBox);
         }
     }

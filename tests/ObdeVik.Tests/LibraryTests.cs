@@ -11,7 +11,7 @@ namespace ObdeVik.Tests
     public class LibraryTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "obdevik-lib-" + Guid.NewGuid().ToString("N"));
-        private static readonly List<string> profile = Enum.GetNames(typeof(colProfile)).ToList();
+        private static readonly List<string> profileColumns = Enum.GetNames(typeof(colProfile)).ToList();
 
         public LibraryTests() { Directory.CreateDirectory(dir); }
 
@@ -40,8 +40,8 @@ namespace ObdeVik.Tests
             Assert.Equal(1, db.GetRowCount(0));
             db.Close();
 
-            db = OpenMeter(profile);
-            Assert.Equal(profile, db.GetColumnNamesFromDB(0));
+            db = OpenMeter(profileColumns);
+            Assert.Equal(profileColumns, db.GetColumnNamesFromDB(0));
             Assert.True(db.IsTableEmpty(0));
             db.Close();
         }
@@ -49,7 +49,7 @@ namespace ObdeVik.Tests
         [Fact]
         public void AddTableRow_NumbersFromMaxIdPlusOne()
         {
-            var db = OpenMeter(profile);
+            var db = OpenMeter(profileColumns);
             db.AddTableRow(0, new Dictionary<string, string> { { "Daten", "a" } });
             db.AddTableRow(0, new string[] { "10", "", "", "", "b", "", "" });
             db.AddTableRow(0, new Dictionary<string, string> { { "id", "3" }, { "Daten", "c" } });
@@ -60,7 +60,7 @@ namespace ObdeVik.Tests
         [Fact]
         public void UpdateTableRow_SetsColumnsByName_OnlyWhereMatched()
         {
-            var db = OpenMeter(profile);
+            var db = OpenMeter(profileColumns);
             db.AddTableRow(0, new Dictionary<string, string> { { "Daten", "a" }, { "Anzahl", "1" } });
             db.AddTableRow(0, new Dictionary<string, string> { { "Daten", "b" }, { "Anzahl", "1" } });
             db.UpdateTableRow(0, new Dictionary<string, string> { { "Anzahl", "3" }, { "unbekannt", "x" } }, "id=2");
